@@ -1,0 +1,9 @@
+namespace MellaFen.AuthorizePay
+{
+    public enum CommunicationIdentityParamsIncompleteTypes
+    {
+        Lawful,
+        BasicIncomplete,
+        OtherIncomplete
+    }
+}

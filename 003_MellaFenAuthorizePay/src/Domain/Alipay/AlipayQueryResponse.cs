@@ -1,0 +1,70 @@
+using System;
+using Newtonsoft.Json;
+
+namespace MellaFen.AuthorizePay.Domain.Alipay
+{
+    class AlipayQueryResponse : AlipayResponseBase<AlipayTradeQueryResult>
+    {
+        [JsonProperty("alipay_trade_query_response")]
+        public new AlipayTradeQueryResult Response { get; set; }
+
+        public override PayResult Status
+        {
+            get
+            {
+
+                if (Response != null)
+                {
+                    if (Response.Code == AlipayResultCode.SUCCESS)
+                        return PayResult.SUCCESS;
+                    else if (Response.Code == AlipayResultCode.INRROCESS)
+                        return PayResult.PAYWAITING;
+                    else
+                        return PayResult.FAILED;
+                }
+                else
+                    return PayResult.UNKNOWN;
+            }
+        }
+
+        public override ResponseCommonResult GetCurrentPayResult()
+        {
+            ResponseCommonResult commonResult = new ResponseCommonResult();
+            if (Response == null)
+                return commonResult;
+            bool hasSubCode = !string.IsNullOrEmpty(Response.SubCode);
+            AlipayTradeStatus tradeStatus1 = AlipayTradeStatus.TRADE_EXCEPT;
+            System.Enum.TryParse(Response.TradeStatus, out tradeStatus1);
+            switch(tradeStatus1)
+            {
+                case AlipayTradeStatus.TRADE_SUCCESS:
+                    commonResult.PayResult = PayResult.SUCCESS;
+                    commonResult.OutTradeNo = Response.TradeNo;
+                    commonResult.OutTradeTime = Response.SendPayDate;
+                    decimal outAmount = 0M;
+                    decimal.TryParse(Response.ReceiptAmount, out outAmount);
+                    commonResult.PayAmount = outAmount;
+                    break;
+                case AlipayTradeStatus.WAIT_BUYER_PAY:
+                    commonResult.PayResult = PayResult.PAYWAITING;
+                    commonResult.OutTradeNo = Response.TradeNo;
+                    commonResult.ErrorCode = hasSubCode ? Response.SubCode : Response.Code;
+                    commonResult.ErrorMessage = "交易尚未结束，请等待客户付款完成";
+                    break;
+                case AlipayTradeStatus.TRADE_FINISHED:
+                case AlipayTradeStatus.TRADE_CLOSED:
+                    commonResult.PayResult = PayResult.CLOSED;
+                    commonResult.OutTradeNo = Response.TradeNo;
+                    commonResult.ErrorCode = hasSubCode ? Response.SubCode : Response.Code;
+                    commonResult.ErrorMessage = hasSubCode
+                        ? Response.SubMsg
+                        : Response.Msg == "Success" && tradeStatus1 == AlipayTradeStatus.TRADE_CLOSED ? "当前交易已关闭" : Response.Msg;
+                    break;
+                default:
+                    commonResult.PayResult = PayResult.UNKNOWN;
+                    break;
+            }
+            return commonResult;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace MellaFen.AuthorizePay.Domain.WeChatPay
+{
+    class WeChatPayRefundResponse : WeChatPayResponseBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MellaFen.AuthorizePay
+{
+    public interface IPayment
+    {
+        IResponse Execute(IRequest request, out string responseBody);
+        IRequest MakeModel(CurrentPayViewModel currentPay);
+        CommunicationIdentityParamsIncompleteTypes CheckParamsIntegrity(CurrentPayViewModel currentPay, out string errMessage);
+    }
+}

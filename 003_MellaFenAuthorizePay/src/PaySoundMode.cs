@@ -1,0 +1,8 @@
+namespace MellaFen.AuthorizePay
+{
+    public enum PaySoundMode
+    {
+        None,
+        SoundA
+    }
+}

@@ -1,0 +1,12 @@
+namespace MellaFen.AuthorizePay
+{
+    enum RoundStyle
+    {
+        None,
+        All,
+        Left,
+        Right,
+        Top,
+        Bottom
+    }
+}

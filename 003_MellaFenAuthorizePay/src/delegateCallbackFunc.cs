@@ -1,0 +1,6 @@
+using System.Text;
+
+namespace MellaFen.AuthorizePay
+{
+    delegate bool delegateCallbackFunc(StringBuilder sb, int size);
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace MellaFen.Client.Model
+{
+    /// <summary>
+    /// Carries no data; only its presence on a type matters.
+    /// </summary>
+    public class NotMappedAttribute:Attribute
+    {
+    }
+}

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+
+namespace MellaFen.WebApi.Client.Common.Models
+{
+    /// <summary>
+    /// Push payload that carries both the ids and the entities, with PushDataType selecting the
+    /// kind of push.
+    /// </summary>
+    public class ItemEntity
+    {
+        /// <summary>
+        /// 推送的数据类型
+        /// </summary>
+        public int PushDataType { get; set; }
+
+        /// <summary>
+        /// 操作人
+        /// </summary>
+        public string Operator { get; set; }
+
+        /// <summary>
+        /// 实体Id列表
+        /// </summary>
+        public long[] EntityId { get; set; }
+
+        /// <summary>
+        /// 实体对象列表
+        /// </summary>
+        public List<Item> EntityList { get; set; }
+    }
+}

@@ -1,0 +1,171 @@
+namespace MellaFen.WebApi.Client.Common.Models
+{
+	/// <summary>
+	/// One label print row per item and branch, carrying normal, weighed, special and member
+	/// prices.
+	/// </summary>
+	public class PrintSetDetail
+	{
+		public long Id
+		{
+			get;
+			set;
+		}
+
+		public long TenantId
+		{
+			get;
+			set;
+		}
+
+		public long BranchId
+		{
+			get;
+			set;
+		}
+
+		public long ItemId
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// Checked is a string, not a bool.
+		/// </summary>
+		public string Checked
+		{
+			get;
+			set;
+		}
+
+		public int PrintCount
+		{
+			get;
+			set;
+		}
+
+		public string ItemCode
+		{
+			get;
+			set;
+		}
+
+		public string Multcode
+		{
+			get;
+			set;
+		}
+
+		public string ItemName
+		{
+			get;
+			set;
+		}
+
+		public string Specification
+		{
+			get;
+			set;
+		}
+
+		public string UnitName
+		{
+			get;
+			set;
+		}
+
+		public decimal SalePrice
+		{
+			get;
+			set;
+		}
+
+		public decimal WeighSalePrice
+		{
+			get;
+			set;
+		}
+
+		public decimal SpecialPrice
+		{
+			get;
+			set;
+		}
+
+		public decimal WeighSpecialPrice
+		{
+			get;
+			set;
+		}
+
+		public string SpecialBeginDate
+		{
+			get;
+			set;
+		}
+
+		public string SpecialEndDate
+		{
+			get;
+			set;
+		}
+
+		public decimal VipPrice
+		{
+			get;
+			set;
+		}
+
+		public decimal VipSpecialPrice
+		{
+			get;
+			set;
+		}
+
+		public string VipSpecialBeginDate
+		{
+			get;
+			set;
+		}
+
+		public string VipSpecialEndDate
+		{
+			get;
+			set;
+		}
+
+		public string BrandName
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// Nullable, so an item without validity days is sent as null rather than 0.
+		/// </summary>
+		public short? ValidityDays
+		{
+			get;
+			set;
+		}
+
+		public string MeasureFlag
+		{
+			get;
+			set;
+		}
+
+		public string Color
+		{
+			get;
+			set;
+		}
+
+		public string Size
+		{
+			get;
+			set;
+		}
+	}
+}

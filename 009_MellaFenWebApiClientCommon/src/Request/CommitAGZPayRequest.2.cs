@@ -1,0 +1,3 @@
+namespace MellaFen.WebApi.Client.Common.Request
+{
+}

@@ -1,0 +1,8 @@
+namespace MellaFen.WebApi.Client.Common.Request.MicroMember
+{ 
+    public class MicMemberCodeRequest: MicroMemberBaseRequest
+    {
+        public string QRcode { get; set; }
+
+    }
+}

@@ -1,0 +1,16 @@
+using Newtonsoft.Json;
+using MellaFen.WebApi.Client.Common.Models.WxShop;
+using System.Collections.Generic;
+
+namespace MellaFen.WebApi.Client.Common.Request.WxShop
+{
+    /// <summary>
+    /// Batch of category status rows, sent under the JSON key "lstData"; not derived from
+    /// ApiRequest.
+    /// </summary>
+    public class UpdateCategoryStatusRequest
+    {
+        [JsonProperty("lstData")]
+        public List<CategoryStatus> DataList { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace MellaFen.WebApi.Client.Common.Response
+{
+    /// <summary>
+    /// 角色权限请求
+    /// </summary>
+    public class RolesActionResponse : ApiResponse
+    {
+    }
+}
