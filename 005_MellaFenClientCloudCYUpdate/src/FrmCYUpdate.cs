@@ -224,12 +224,12 @@ namespace MellaFen.Client.CloudCYUpdate
         /// </summary>
         private void StartApplication()
         {
-            string strExeFilePath = Application.StartupPath + "\\" + _OperName + ".exe";
+            string strExeFilePath = Application.StartupPath + Path.DirectorySeparatorChar + _OperName + ".exe";
             //退出当前程序
             Close();
             if (File.Exists(strExeFilePath))
             {
-                Process.Start(new ProcessStartInfo { FileName = strExeFilePath, WorkingDirectory = Application.StartupPath + "\\" });
+                Process.Start(new ProcessStartInfo { FileName = strExeFilePath, WorkingDirectory = Application.StartupPath + Path.DirectorySeparatorChar });
             }
         }
         /// <summary>
