@@ -356,7 +356,12 @@ namespace MellaFen.WebApi.Client.Common
         /// <summary>
         /// Zilb压缩二进制流
         /// </summary>
-        ZlibOctetStream = 0x02
+        ZlibOctetStream = 0x02,
+
+        /// <summary>
+        /// 不压缩的明文
+        /// </summary>
+        PLAIN = 0x03
     }
 
     /// <summary>

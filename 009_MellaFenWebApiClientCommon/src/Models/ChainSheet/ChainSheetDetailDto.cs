@@ -1,4 +1,4 @@
-namespace MellaFen.WebApi.Client.Common.Models.ChainSheet
+namespace MellaFen.WebApi.Client.Common.Models
 {
 	/// <summary>
 	/// Delivery sheet line carrying both Qty and LargeQty alongside PackFactor.

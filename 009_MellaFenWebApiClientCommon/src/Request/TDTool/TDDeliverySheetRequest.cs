@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using MellaFen.WebApi.Client.Common.Models.TDTool;
+using MellaFen.WebApi.Client.Common.Response.TDTool;
 
 namespace MellaFen.WebApi.Client.Common.Request.TDTool
 {

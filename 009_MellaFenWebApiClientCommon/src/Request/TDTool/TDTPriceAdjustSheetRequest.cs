@@ -6,7 +6,7 @@ namespace MellaFen.WebApi.Client.Common.Request.TDTool
     /// Paged price adjustment sheet query. The date bounds and Status are nullable, so unset
     /// filters go as null rather than a default value.
     /// </summary>
-    public class TDTPriceAdjustSheetRequest : TDTPageBaseRequest
+    public class TDTPriceAdjustSheetRequest : TDBasePagerRequest
     {
         public long Id { get; set; }
         /// <summary>

@@ -6,7 +6,7 @@ namespace MellaFen.WebApi.Client.Common.Request.TDTool
     /// 商品选择列表
     /// 搜索框组件-搜索商品
     /// </summary>
-    public class TDTProductSelectItemRequest : TDTPageBaseRequest
+    public class TDTProductSelectItemRequest : TDBasePagerRequest
     {
         /// <summary>
         /// Sent as given, with no default.

@@ -6,7 +6,7 @@ namespace MellaFen.WebApi.Client.Common.Request.TDTool
     /// <summary>
     /// 保存其他收付页面请求
     /// </summary>
-    public class TDTSaveOtherFundsSheetsSheetRequest : TDTPageBaseRequest
+    public class TDTSaveOtherFundsSheetsSheetRequest : TDBasePagerRequest
     {
 
         /// <summary>

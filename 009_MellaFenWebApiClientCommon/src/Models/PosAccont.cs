@@ -1,0 +1,9 @@
+namespace MellaFen.WebApi.Client.Common.Models
+{
+    /// <summary>
+    /// 设备账户
+    /// </summary>
+    public class PosAccont
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MellaFen.WebApi.Client.Common.Models
+{
+    /// <summary>
+    /// 商品
+    /// </summary>
+    public class Product
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MellaFen.WebApi.Client.Common.Models
+{
+    /// <summary>
+    /// 引用采购单
+    /// </summary>
+    public class PurchaseByRefDto
+    {
+    }
+}

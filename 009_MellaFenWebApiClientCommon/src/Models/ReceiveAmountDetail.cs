@@ -1,0 +1,9 @@
+namespace MellaFen.WebApi.Client.Common.Models
+{
+    /// <summary>
+    /// 收款明细
+    /// </summary>
+    public class ReceiveAmountDetail
+    {
+    }
+}

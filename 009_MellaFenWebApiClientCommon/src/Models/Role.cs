@@ -1,0 +1,9 @@
+namespace MellaFen.WebApi.Client.Common.Models
+{
+    /// <summary>
+    /// 角色
+    /// </summary>
+    public class Role
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MellaFen.WebApi.Client.Common.Models
+{
+    /// <summary>
+    /// 副屏
+    /// </summary>
+    public class Screens
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MellaFen.WebApi.Client.Common.Response
+{
+    /// <summary>
+    /// 省份
+    /// </summary>
+    public class ProvinceViewModel
+    {
+    }
+}
