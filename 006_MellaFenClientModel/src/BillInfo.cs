@@ -15,7 +15,7 @@ namespace MellaFen.Client.Model
         {
             this.BillNo = "";
             // Must match the default that consumers expect for a fresh sale.
-            this.SaleWay = PosSellWay.General;
+            this.SaleWay = PosSellWay.SALE;
             // A bill with no member still carries an empty Member whose MemberId is 0, which is
             // different from having no member at all.
             this.MemberInfo = new Member();
@@ -110,6 +110,8 @@ namespace MellaFen.Client.Model
         /// 备注信息
         /// </summary>
         public string Memo { get; set; }
+
+        public string ClientCode { get; set; }
 
         #endregion
 

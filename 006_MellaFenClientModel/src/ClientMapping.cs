@@ -84,7 +84,7 @@ namespace MellaFen.Client.Model
                 Memo = apiModel.Memo,
                 Mnemonic = apiModel.Mnemonic,
                 Phone = apiModel.Phone,
-                Status = (PosStatusValue)Enum.Parse(typeof(PosStatusValue), apiModel.Status == "Y" ? PosStatusValue.Normal.ToString() : PosStatusValue.Pause.ToString()),
+                Status = (PosStatusValue)System.Enum.Parse(typeof(PosStatusValue), apiModel.Status == "Y" ? PosStatusValue.Normal.ToString() : PosStatusValue.Pause.ToString()),
                 Type = apiModel.Type.ToString()
             };
         }
@@ -118,7 +118,7 @@ namespace MellaFen.Client.Model
                 DeductValue = apiModel.DeductValue ?? 0,
                 Description = apiModel.Description,
                 IsStock = apiModel.IsStock.ConvertToEnum<PosBoolValue>(),
-                IsSerialNumberManagement = apiModel.IsSerialNumberManagement.ConvertToEnum<PosBoolValue>(),
+                IsSerialNo = apiModel.IsSerialNumberManagement.ConvertToEnum<PosBoolValue>(),
                 ValidityDays = apiModel.ValidityDays,
                 MinPrice = apiModel.MinPrice,
                 PurcPrice = apiModel.PurcPrice,
@@ -241,7 +241,7 @@ namespace MellaFen.Client.Model
                 Code = apiModel.Code,
                 Name = apiModel.Name,
                 DiscountRate = apiModel.DiscountRate,
-                IsCountScore = apiModel.IsCountScore == null ? PosBoolValue.N : apiModel.IsCountScore.ConvertToEnum<PosBoolValue>(),
+                IsCountScore = apiModel.IsCountScore == null ? PosBoolValue.No : apiModel.IsCountScore.ConvertToEnum<PosBoolValue>(),
                 Scheme = apiModel.Scheme
             };
         }
@@ -323,10 +323,10 @@ namespace MellaFen.Client.Model
                 VendorId = apiModel.VendorId,
                 BillNo = billNo,
                 OriginalPrice = apiModel.OriginalPrice,
-                Price = apiModel.Price,
-                Qty = apiModel.Qty,
+                SalePrice = apiModel.Price,
+                SaleQty = apiModel.Qty,
                 WeightQty = apiModel.WeightQty,
-                Amount = apiModel.Amount,
+                SaleMoney = apiModel.Amount,
                 DiscountType = apiModel.DiscountType,
                 DiscountType1 = apiModel.DiscountType1,
                 DiscountSheetNo = apiModel.DiscountSheetNo,
@@ -520,7 +520,7 @@ namespace MellaFen.Client.Model
                 DeductValue = localModel.DeductValue ?? 0,
                 Description = localModel.Description,
                 IsStock = ((char)localModel.IsStock).ToString(),
-                IsSerialNumberManagement = ((char)localModel.IsSerialNumberManagement).ToString(),
+                IsSerialNumberManagement = ((char)localModel.IsSerialNo).ToString(),
                 IsDiscount = ((char)localModel.IsDiscount).ToString(),
                 ValidityDays = localModel.ValidityDays,
                 MinPrice = localModel.MinPrice,
@@ -687,7 +687,7 @@ namespace MellaFen.Client.Model
         {
             var flow = new WebApi.Client.Common.Models.SaleFlow()
             {
-                RowNo = localModel.RowNo,
+                RowNo = (short)localModel.RowNo,
                 ItemId = localModel.ItemId,
                 HexItemId = $"{localModel.ItemId:x}",
                 ItemCode = localModel.ItemCode,
@@ -707,8 +707,8 @@ namespace MellaFen.Client.Model
                 AllowMemberDiscount = localModel.AllowMemberDiscount,
                 DeductValue = localModel.DeductValue,
                 OriginalPrice = localModel.OriginalPrice,
-                Price = localModel.Price,
-                Qty = localModel.Qty,
+                Price = localModel.SalePrice,
+                Qty = localModel.SaleQty,
                 Amount = localModel.Amount,
                 WeightQty = localModel.WeightQty,
                 DiscountType = localModel.DiscountType,
@@ -867,13 +867,13 @@ namespace MellaFen.Client.Model
             // or score fields, and these stay at their defaults.
             return new WebApi.Client.Common.Models.SaleFlow()
             {
-                RowNo = localModel.RowNo,
+                RowNo = (short)localModel.RowNo,
                 ItemId = localModel.ItemId,
                 ItemCode = localModel.ItemCode,
                 HexItemId = $"{localModel.ItemId:x}",
                 OriginalPrice = localModel.OriginalPrice,
-                Price = localModel.Price,
-                Qty = localModel.Qty,
+                Price = localModel.SalePrice,
+                Qty = localModel.SaleQty,
                 Amount = localModel.Amount,
                 WeightQty = localModel.WeightQty,
                 DiscountType = localModel.DiscountType,
@@ -899,11 +899,11 @@ namespace MellaFen.Client.Model
             // each must be a list, though it may be empty. Bill must also be set.
             var bill = localSaleData.Bill;
             // The bill total is rebuilt from the item lines, not taken from the stored SaleMoney.
-            // Its sign comes only from SaleWay: Frequency gives a negative total and every other
+            // Its sign comes only from SaleWay: RETURN gives a negative total and every other
             // way a positive one, whatever the signs on the lines. For example, lines of 30 and -5
-            // sum to 25, so the total is -25 for Frequency and 25 otherwise. An empty line list
+            // sum to 25, so the total is -25 for RETURN and 25 otherwise. An empty line list
             // gives 0.
-            var totalAmount = (bill.SaleWay == WebApi.Client.Common.PosSellWay.Frequency ? -1 : 1) * Math.Abs(localSaleData.ListSaleFlow.Sum(f => f.Amount));
+            var totalAmount = (bill.SaleWay == WebApi.Client.Common.PosSellWay.RETURN ? -1 : 1) * Math.Abs(localSaleData.ListSaleFlow.Sum(f => f.Amount));
             return new WebApi.Client.Common.Models.Bill()
             {
                 BillNo = bill.BillNo,

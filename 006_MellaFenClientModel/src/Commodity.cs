@@ -433,6 +433,20 @@ namespace MellaFen.Client.Model
         /// </summary>
         public bool DeleteFlag { get; set; }
 
+        public string SelfCode { get; set; }
+
+        public long? VendorId { get; set; }
+
+        public bool AllowChangePrice { get; set; }
+
+        public bool AllowDiscount { get; set; }
+
+        public bool AllowGive { get; set; }
+
+        public bool AllowPromotion { get; set; }
+
+        public bool AllowMemberDiscount { get; set; }
+
         /// <summary>
         /// 克隆商品
         /// </summary>

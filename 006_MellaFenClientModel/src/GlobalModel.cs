@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using MellaFen.WebApi.Client.Common;
+using MellaFen.WebApi.Client.Common.Models;
 namespace MellaFen.Client.Model
 {
     /// <summary>
@@ -463,7 +464,7 @@ namespace MellaFen.Client.Model
         public PosAuthorizePayViewModel()
         {
             this.PayUser = PosAuthorizePayUser.Tot;
-            this.SaleWay = PosSellWay.Normal;
+            this.SaleWay = PosSellWay.SALE;
             this.AllowModifyPayAmount = true;
             this.WriteOffEnabled = true;
             this.ShowOnHoverBox = true;

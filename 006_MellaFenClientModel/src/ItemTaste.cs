@@ -1,5 +1,6 @@
 using System;
 using MellaFen.Client.Common;
+using MellaFen.WebApi.Client.Common;
 
 namespace MellaFen.Client.Model
 {

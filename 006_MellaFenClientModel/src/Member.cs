@@ -31,7 +31,7 @@ namespace MellaFen.Client.Model
 
         public string Birthday { get; set; }
 
-        public int? AccountScore { get; set; }
+        public decimal? AccountScore { get; set; }
 
         public int? RemainScore { get; set; }
 

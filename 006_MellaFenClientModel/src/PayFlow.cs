@@ -13,7 +13,7 @@ namespace MellaFen.Client.Model
         public PayFlow()
         {
             // New payment rows default to cash.
-            PayFlag = PosPayFlag.Cash;
+            PayFlag = PosPayFlag.Pay;
         }
         /// <summary>
         /// 主键Id
@@ -23,6 +23,8 @@ namespace MellaFen.Client.Model
         /// 行号
         /// </summary>
         public int RowNo { get; set; }
+
+        public string BillNo { get; set; }
         /// <summary>
         /// 付款标志
         /// </summary>
@@ -62,7 +64,7 @@ namespace MellaFen.Client.Model
         /// <summary>
         /// 积分冲抵
         /// </summary>
-        public int PayScore { get; set; }
+        public decimal PayScore { get; set; }
         /// <summary>
         /// 支付卡号
         /// </summary>

@@ -102,39 +102,6 @@ namespace MellaFen.Client.Model
         Normal = 1,
     }
 
-    /// <summary>
-    /// 商品类型
-    /// 
-    /// </summary>
-    public enum ItemTasteType : byte
-    {
-        /// <summary>
-        /// 口味类型
-
-        /// </summary>
-        Flavor = 0,
-        /// <summary>
-        /// 指定价类型
-
-        /// </summary>
-        SpecialPrice = 1,
-        /// <summary>
-        /// 折扣价类型
-
-        /// </summary>
-        DiscountPrice = 2,
-        /// <summary>
-        /// 加价入库
-
-        /// </summary>
-        AddPrice = 3,
-        /// <summary>
-        /// 加价销售
-
-        /// </summary>
-        AddQtyPrice = 4
-    }
-
 
     /// <summary>
     /// POS交易界面的状态

@@ -15,9 +15,9 @@ namespace MellaFen.Client.Model
         {
             DataFlag = PosSaleDataType.Sale;
             BillNo = "";
-            DiscountType = PosDiscountType.DiscountNone;
-            BakDiscountType = PosDiscountType.DiscountNone;
-            BakDiscountType2 = PosDiscountType.DiscountNone;
+            DiscountType = PosDiscountType.None;
+            BakDiscountType = PosDiscountType.None;
+            BakDiscountType2 = PosDiscountType.None;
         }
 
         #region ISale接口实现
@@ -82,7 +82,7 @@ namespace MellaFen.Client.Model
                 {
                     // Only tastes with a positive price count. Zero and null amounts are dropped
                     // before summing.
-                    itemTasterAddPrice = ItemTasteList.Where(f => (f.Type == ItemTasteType.AddPrice || f.Type == ItemTasteType.NoState) && f.AmountOrDiscount > 0).Sum(f => f.AmountOrDiscount.Value);
+                    itemTasterAddPrice = ItemTasteList.Where(f => (f.Type == ItemTasteType.AddPrice || f.Type == ItemTasteType.Flavor) && f.AmountOrDiscount > 0).Sum(f => f.AmountOrDiscount.Value);
                     itemTasterAddQtyPrice = ItemTasteList.Where(f => f.Type == ItemTasteType.AddQtyPrice && f.AmountOrDiscount > 0).Sum(f => f.AmountOrDiscount.Value);
                     if (itemTasterAddPrice != 0 || itemTasterAddQtyPrice != 0)
                     {
@@ -185,6 +185,30 @@ namespace MellaFen.Client.Model
         public int ScoreValue { get; set; }
 
         public string IsJuicing { get; set; }
+
+        public bool AllowPromotion { get; set; }
+
+        public string DiscountSheetNo { get; set; }
+
+        public bool AllowChangePrice { get; set; }
+
+        public bool AllowDiscount { get; set; }
+
+        public bool AllowGive { get; set; }
+
+        public bool AllowMemberDiscount { get; set; }
+
+        public decimal? WeightQty { get; set; }
+
+        public string SerialNumber { get; set; }
+
+        public long VendorId { get; set; }
+
+        short ISale.RowNo { get { return (short)RowNo; } set { RowNo = value; } }
+
+        decimal ISale.Price { get { return SalePrice; } set { SalePrice = value; } }
+
+        decimal ISale.Qty { get { return SaleQty; } set { SaleQty = value; } }
         #endregion
 
         /// <summary>
@@ -199,7 +223,7 @@ namespace MellaFen.Client.Model
         /// Builds a new line from an item. The instance it is called on is not used. SaleMoney
         /// starts at price times qty, and OriginalPrice starts equal to SalePrice.
         /// </summary>
-        public ISale FromItem(Item entity, decimal qty)
+        public ISale FromItem(WebApi.Client.Common.Models.Item entity, decimal qty)
         {
             return new SaleFlow
             {
@@ -215,7 +239,7 @@ namespace MellaFen.Client.Model
                 SaleMoney = entity.SalePrice * qty,
                 CategoryCode = entity.CategoryCode,
                 BrandId = entity.BrandId.GetValueOrDefault(),
-                IsDiscount = entity.IsDiscount == "Y" ? PosBoolValue.YES : PosBoolValue.NO,
+                IsDiscount = entity.IsDiscount == "Y" ? PosBoolValue.Yes : PosBoolValue.No,
                 IsScore = entity.IsScore,
                 ScoreValue = entity.ScoreValue,
                 ImagePath = entity.ImagePath,

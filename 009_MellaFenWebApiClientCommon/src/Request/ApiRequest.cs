@@ -11,6 +11,14 @@ namespace MellaFen.WebApi.Client.Common.Request
         /// </summary>
         public string TenantCode { get; set; }
 
+        public string AppName { get; set; }
+
+        public string AppVersion { get; set; }
+
+        public string PKV { get; set; }
+
+        public string SessionKey { get; set; }
+
         /// <summary>
         /// 请求API; a request that names no route of its own has an empty one.
         /// </summary>

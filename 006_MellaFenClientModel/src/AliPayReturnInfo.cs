@@ -1,0 +1,9 @@
+namespace MellaFen.Client.Model
+{
+    /// <summary>
+    /// 支付宝返回信息基类
+    /// </summary>
+    public class AliPayReturnInfo
+    {
+    }
+}
