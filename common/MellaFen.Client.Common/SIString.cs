@@ -13,9 +13,9 @@ namespace MellaFen.Client.Common
         private const string Initials = "ABCDEFGHJKLMNOPQRSTWXYZ";
 
         /// <summary>
-        /// The index letter of a name: the upper-case pinyin initial of its first character
-        /// ("苹果" gives "P"), or that character upper-cased when it is no common hanzi ("apple"
-        /// gives "A"). Null or blank gives "".
+        /// The first letters of a name's pinyin: the upper-case initial of each character ("苹果"
+        /// gives "PG"); a character that is no common hanzi is kept upper-cased ("A4纸" gives
+        /// "A4Z"). Null or blank gives "".
         /// </summary>
         public static string GetFirstWord(string name)
         {
@@ -23,10 +23,19 @@ namespace MellaFen.Client.Common
             {
                 return "";
             }
-            char first = name.Trim()[0];
-            if (first > 0x7F)
+            StringBuilder sb = new StringBuilder();
+            foreach (char c in name.Trim())
             {
-                byte[] bytes = Encoding.GetEncoding("gb2312").GetBytes(first.ToString());
+                sb.Append(GetInitial(c));
+            }
+            return sb.ToString();
+        }
+
+        private static char GetInitial(char c)
+        {
+            if (c > 0x7F)
+            {
+                byte[] bytes = Encoding.GetEncoding("gb2312").GetBytes(c.ToString());
                 if (bytes.Length == 2)
                 {
                     int code = bytes[0] << 8 | bytes[1];
@@ -34,12 +43,12 @@ namespace MellaFen.Client.Common
                     {
                         if (code >= InitialStarts[i] && code < InitialStarts[i + 1])
                         {
-                            return Initials[i].ToString();
+                            return Initials[i];
                         }
                     }
                 }
             }
-            return char.ToUpperInvariant(first).ToString();
+            return char.ToUpperInvariant(c);
         }
     }
 }

@@ -29,11 +29,11 @@ namespace MellaFen.Tests.P006
         }
 
         [Fact]
-        public void GetFirstWord_gives_the_index_letter()
+        public void GetFirstWord_gives_the_first_letters_of_the_pinyin()
         {
-            Assert.Equal("P", SIString.GetFirstWord("苹果汁"));
-            Assert.Equal("Z", SIString.GetFirstWord(" 猪肉"));
-            Assert.Equal("A", SIString.GetFirstWord("apple"));
+            Assert.Equal("PGZ", SIString.GetFirstWord("苹果汁"));
+            Assert.Equal("ZR", SIString.GetFirstWord(" 猪肉"));
+            Assert.Equal("A4Z", SIString.GetFirstWord("a4纸"));
             Assert.Equal("", SIString.GetFirstWord(null));
         }
 

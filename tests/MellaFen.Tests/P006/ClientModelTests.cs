@@ -50,7 +50,7 @@ namespace MellaFen.Tests.P006
             Assert.Equal(PosItemStatus.StopPurchase, local.Status);
             Assert.Equal(PosItemType.Package, local.ItemType);
             Assert.Equal("未指定", local.UnitName);
-            Assert.Equal("P", local.FirstWord);
+            Assert.Equal("PG", local.FirstWord);
 
             var api = new Item { PackFactor = 0, IsSerialNo = PosBoolValue.Yes }.ToApiModel();
             Assert.Equal(1m, api.PackFactor);
