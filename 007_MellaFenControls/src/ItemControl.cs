@@ -10,6 +10,7 @@ using System.IO;
 using Microsoft.Common;
 using System.Drawing.Drawing2D;
 using MellaFen.Client.Common;
+using MellaFen.AuthorizePay;
 
 namespace MellaFen.Controls
 {

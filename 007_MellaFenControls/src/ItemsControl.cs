@@ -1,3 +1,4 @@
+using MellaFen.AuthorizePay;
 using Microsoft.Common;
 using Microsoft.WinControls.Common;
 using MellaFen.Client.Common.Helper;

@@ -1,3 +1,4 @@
+using MellaFen.AuthorizePay;
 using MellaFen.Controls.Images;
 using System;
 using System.ComponentModel;
@@ -485,7 +486,7 @@ namespace MellaFen.Controls
                 Form pForm = this.ParentForm;
                 if (pForm != null)
                 {
-                    JalviNoBackgroundPanel fuzzySearch = new JalviNoBackgroundPanel()
+                    TextBackgroundPanel fuzzySearch = new TextBackgroundPanel()
                     {
                         Location = new Point(this.Location.X, this.Location.Y + this.Height),
                         Height = 200,
@@ -561,7 +562,7 @@ namespace MellaFen.Controls
             }
             base.Dispose(disposing);
         }
-        protected JalviNoBackgroundPanel panelInner;
+        protected TextBackgroundPanel panelInner;
         private Label lblStar;
         protected Label lblName;
         private EvmetorButton btnSelect;
@@ -572,7 +573,7 @@ namespace MellaFen.Controls
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.panelInner = new JalviNoBackgroundPanel();
+            this.panelInner = new TextBackgroundPanel();
             this.btnSelect = new EvmetorButton(this.components);
             this.lblStar = new System.Windows.Forms.Label();
             this.txtInner = new System.Windows.Forms.TextBox();
