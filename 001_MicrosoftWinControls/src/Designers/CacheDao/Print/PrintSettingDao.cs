@@ -22,7 +22,7 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
         /// Column list handed to ConvertTableToList for mapping rows to PrintSettingData; its order
         /// and spelling decide which columns are mapped, so keep it in step with the table.
         /// </summary>
-        private string m_settingMapping = @"TenandId,
+        private string m_settingMapping = @"TenantId,
         BranchId,
         LabelType,
         Content";

@@ -21,7 +21,7 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
         /// Column list used to map Print_SysParms rows onto PrintSysParmsData; it must match the
         /// table's columns.
         /// </summary>
-        private string m_sysParmsMapping = @"TenandId,
+        private string m_sysParmsMapping = @"TenantId,
         BranchId,
         KeyId,
         KeyValue,
@@ -104,12 +104,13 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
                 string messageTemp = ex.Message.ToLower();
                 // A duplicate key is told apart only by the error text; instead of failing, the
                 // parameter is then updated.
-                if (messageTemp.IndexOf("labelname are not unique") >= 0 || (messageTemp.IndexOf("unique") >= 0 && messageTemp.IndexOf("labelname") >= 0))
+                if (messageTemp.IndexOf("keyid are not unique") >= 0 || (messageTemp.IndexOf("unique") >= 0 && messageTemp.IndexOf("keyid") >= 0))
                 {
-                    // The update runs in its own transaction while this one is still open, and its
-                    // result is discarded, so this call returns with Data unset and no error even
-                    // when the update fails.
-                    Update(_sysParmsData);
+                    // The failed insert is rolled back first, so the update's own transaction can
+                    // write; its result is this call's result.
+                    trans.Dispose();
+                    trans = null;
+                    result = Update(_sysParmsData);
                 }
                 else
                 {

@@ -1,0 +1,16 @@
+CREATE TABLE IF NOT EXISTS Print_PrintSetting (
+    TenantId INTEGER NOT NULL,
+    BranchId INTEGER NOT NULL,
+    LabelType INTEGER NOT NULL,
+    Content TEXT,
+    UNIQUE (TenantId, BranchId, LabelType)
+);
+CREATE TABLE IF NOT EXISTS Print_SysParms (
+    TenantId INTEGER NOT NULL,
+    BranchId INTEGER NOT NULL,
+    KeyId TEXT NOT NULL,
+    KeyValue TEXT,
+    Type TEXT,
+    Menu TEXT,
+    UNIQUE (TenantId, BranchId, KeyId)
+);
