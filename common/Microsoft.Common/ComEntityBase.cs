@@ -42,13 +42,13 @@ namespace Microsoft.Common
         }
 
         /// <summary>
-        /// 用行中已赋值的列更新满足_filter的记录，返回影响行数
+        /// 用行中已赋值的列更新满足_filter的记录，返回影响行数；_filterParameters为条件中的参数
         /// </summary>
-        public static int Update(DataRow _dr, string _filter, DbTransaction _trans)
+        public static int Update(DataRow _dr, string _filter, DbTransaction _trans, List<DbParameter> _filterParameters = null)
         {
             List<DbParameter> parameters = new List<DbParameter>();
             StringBuilder sets = new StringBuilder();
-            using (DbCommand cmd = CreateCommand("", null, _trans.Connection, _trans))
+            using (DbCommand cmd = CreateCommand("", _filterParameters, _trans.Connection, _trans))
             {
                 foreach (string column in GetAssignedColumns(_dr))
                 {

@@ -35,11 +35,12 @@ namespace Microsoft.Common
         }
 
         /// <summary>
-        /// 生成用户范围内的流水ID：_userId * _scope + 序号（序号小于_scope）
+        /// 生成用户范围内的ID：_userId * _scope + (当前毫秒数 + 序号) % _scope，同一进程内递增
         /// </summary>
         public static long GetId(long _scope, long _userId)
         {
-            return _userId * _scope + Interlocked.Increment(ref s_sequence) % _scope;
+            long ms = DateTime.UtcNow.Ticks / TimeSpan.TicksPerMillisecond;
+            return _userId * _scope + (ms + Interlocked.Increment(ref s_sequence)) % _scope;
         }
     }
 }

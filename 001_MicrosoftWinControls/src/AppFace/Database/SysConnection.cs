@@ -5,7 +5,7 @@ using System.IO;
 namespace Microsoft.WinControls.AppFace.Database
 {
     /// <summary>
-    /// 本地SQLite缓存库的连接和事务。库文件不存在的表按随库的Print.sql建立。
+    /// 本地SQLite缓存库的连接和事务。库文件不存在的表按随库的Cache.sql建立。
     /// </summary>
     public static class SysConnection
     {
@@ -41,7 +41,7 @@ namespace Microsoft.WinControls.AppFace.Database
             if (!s_created)
             {
                 using (SQLiteCommand cmd = conn.CreateCommand())
-                using (StreamReader reader = new StreamReader(typeof(SysConnection).Assembly.GetManifestResourceStream("Microsoft.WinControls.AppFace.Database.Print.sql")))
+                using (StreamReader reader = new StreamReader(typeof(SysConnection).Assembly.GetManifestResourceStream("Microsoft.WinControls.AppFace.Database.Cache.sql")))
                 {
                     cmd.CommandText = reader.ReadToEnd();
                     cmd.ExecuteNonQuery();

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace Microsoft.WinControls.Designers.Common
 {
@@ -48,5 +50,11 @@ namespace Microsoft.WinControls.Designers.Common
             get { return m_elementList; }
             set { m_elementList = value; }
         }
+
+        /// <summary>
+        /// 本类没有的模板内容（如云端模板的Items），JSON读写时原样保留
+        /// </summary>
+        [JsonExtensionData]
+        public IDictionary<string, JToken> Extra { get; set; }
     }
 }

@@ -14,3 +14,17 @@ CREATE TABLE IF NOT EXISTS Print_SysParms (
     Menu TEXT,
     UNIQUE (TenantId, BranchId, KeyId)
 );
+CREATE TABLE IF NOT EXISTS Label_Label (
+    TenantId INTEGER NOT NULL,
+    BranchId INTEGER NOT NULL,
+    LabelId INTEGER NOT NULL,
+    LabelName TEXT,
+    PaperData TEXT,
+    CreatorId INTEGER,
+    CreatorName TEXT,
+    CreateTime TEXT,
+    UpdatorId INTEGER,
+    UpdatorName TEXT,
+    UpdateTime TEXT,
+    UNIQUE (TenantId, BranchId, LabelId)
+);
