@@ -2,7 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.WinControls.AppFace.Database;
 using Microsoft.WinControls.AppFace.Environment;
@@ -33,9 +37,9 @@ namespace MellaFen.Tests.P002
         /// <summary>
         /// Shows the dialog as the label builder does and waits until its templates are loaded.
         /// </summary>
-        private static FrmDownLoadLabel Open(bool isShowTagName)
+        private static FrmDownLoadLabel Open(bool isShowTagName, string cloudUrl = null)
         {
-            var form = new FrmDownLoadLabel { Proxy = new LabelProxyBase(), ItemProxy = new PrintItemProxyBase(), _IsShowTagName = isShowTagName };
+            var form = new FrmDownLoadLabel { Proxy = new LabelProxyBase { CloudUrl = cloudUrl }, ItemProxy = new PrintItemProxyBase(), _IsShowTagName = isShowTagName };
             bool loaded = false;
             form.MenuStatistic = (s, e) => loaded = true;
             form.Show();
@@ -54,7 +58,7 @@ namespace MellaFen.Tests.P002
         private static void Answer(params DialogResult[] answers)
         {
             var queue = new Queue<DialogResult>(answers);
-            var timer = new Timer { Interval = 50 };
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
@@ -113,6 +117,39 @@ namespace MellaFen.Tests.P002
                 Assert.Equal(4, builtIn.Count(x => x.PaperData.LabelType == 0));
                 Assert.Equal(new[] { "吊牌标签1", "吊牌标签2" }, builtIn.Skip(3).Select(x => x.LabelName));
             }
+        }
+
+        [Fact]
+        public void A_shop_template_from_the_label_cloud_is_downloaded()
+        {
+            // Stand-in label cloud on 127.0.0.1: answers the shop's templates for the logged-in tenant and branch.
+            var tcp = new TcpListener(IPAddress.Loopback, 0);
+            tcp.Start();
+            string url = string.Format("http://127.0.0.1:{0}/label/", ((IPEndPoint)tcp.LocalEndpoint).Port);
+            tcp.Stop();
+            var cloud = new HttpListener();
+            cloud.Prefixes.Add(url);
+            cloud.Start();
+            string asked = null;
+            new Thread(() =>
+            {
+                HttpListenerContext ctx = cloud.GetContext();
+                asked = new StreamReader(ctx.Request.InputStream).ReadToEnd();
+                byte[] body = Encoding.UTF8.GetBytes("{\"list\":[{\"LabelId\":77,\"LabelName\":\"shop\",\"Content\":\"{\\\"Width\\\":40,\\\"Height\\\":30,\\\"LabelType\\\":1}\"}]}");
+                ctx.Response.OutputStream.Write(body, 0, body.Length);
+                ctx.Response.Close();
+            }).Start();
+
+            using (var form = Open(false, url))
+            {
+                cloud.Stop();
+                Assert.Equal("{\"TenantId\":3,\"BranchId\":4}", asked);
+                Answer(DialogResult.OK);
+                form.Download(77);
+            }
+            var saved = Assert.Single(Stored());
+            Assert.Equal("shop", saved.LabelName);
+            Assert.Equal(40, saved.PaperData.Width);
         }
 
         [Fact]
