@@ -32,8 +32,9 @@ PageLog $dir/log/page_log
 CONF
 /usr/sbin/cupsd -f -c "$dir/cupsd.conf" -s "$dir/cups-files.conf" </dev/null >"$dir/log/out" 2>&1 &
 pid=$!
+trap 'kill $pid' ERR
 export CUPS_SERVER=127.0.0.1:$port
-for i in $(seq 1 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.1; done
+for i in $(seq 1 100); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.1; done
 lpadmin -p Labels -E -v file:///dev/null -P "$here/labels.ppd" 2>/dev/null
 lpadmin -d Labels
 echo $pid
