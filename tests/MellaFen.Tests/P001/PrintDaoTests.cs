@@ -54,6 +54,7 @@ namespace MellaFen.Tests.P001
             var again = dao.Insert(new PrintSysParmsData { TenantId = 1, BranchId = 2, KeyId = "Printer", KeyValue = "B" });
 
             Assert.Null(again.ErrMessage);
+            Assert.Equal("B", again.Data.KeyValue);
             var read = dao.Select(new PrintSysParmsQuery { TenantId = 1, BranchId = 2, KeyId = "Printer" });
             Assert.Equal("B", Assert.Single(read.Data).KeyValue);
             Assert.Equal(2, dao.Select(new PrintSysParmsQuery { TenantId = 1 }).Data.Count);
