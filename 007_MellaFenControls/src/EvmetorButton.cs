@@ -10,20 +10,13 @@ namespace MellaFen.Controls
     /// <summary>
     /// 圆角按钮：常态、悬停、按下各有底色和边框色，可带图片和文字
     /// </summary>
-    public class EvmetorButton : Control
+    public class EvmetorButton : MellaFenBaseControl
     {
         private ControlState _controlState = ControlState.Normal;
         private Image _image;
 
         public EvmetorButton()
         {
-            /* 使用双缓冲控件消除闪烁 */
-            SetStyle(
-              ControlStyles.UserPaint
-             | ControlStyles.ResizeRedraw
-             | ControlStyles.SupportsTransparentBackColor
-             | ControlStyles.AllPaintingInWmPaint
-             | ControlStyles.OptimizedDoubleBuffer, true);
         }
 
         public EvmetorButton(IContainer container)
@@ -126,7 +119,7 @@ namespace MellaFen.Controls
 
         private static TextFormatFlags ToTextFormat(ContentAlignment align)
         {
-            TextFormatFlags flags = TextFormatFlags.SingleLine;
+            TextFormatFlags flags = TextFormatFlags.WordBreak;
             if ((align & (ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter)) != 0) flags |= TextFormatFlags.HorizontalCenter;
             if ((align & (ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight)) != 0) flags |= TextFormatFlags.Right;
             if ((align & (ContentAlignment.MiddleLeft | ContentAlignment.MiddleCenter | ContentAlignment.MiddleRight)) != 0) flags |= TextFormatFlags.VerticalCenter;

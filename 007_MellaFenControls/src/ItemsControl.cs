@@ -749,6 +749,7 @@ namespace MellaFen.Controls
             this.plItems.Name = "plItems";
             this.plItems.Size = new System.Drawing.Size(525, 651);
             this.plItems.TabIndex = 1;
+            this.plItems.SizeChanged += new System.EventHandler(this.plItems_SizeChanged);
             // 
             // plBottom
             // 

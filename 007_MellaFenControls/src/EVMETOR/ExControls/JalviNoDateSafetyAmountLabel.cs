@@ -429,13 +429,13 @@ namespace EVMETOR.ExControls
 
         public decimal GetSafetyAmount()
         {
-            // Returns 0 for no stored amount. If parsing fails, TryParse leaves num at 0, so that
-            // is returned too.
+            // Returns 0 for no stored amount. If decryption or parsing fails, TryParse leaves num at
+            // 0, so that is returned too.
             if (string.IsNullOrEmpty(_amountText)) return 0m;
              
                 decimal num;
                  // Removes thousands separators and the yuan sign before parsing.
-                 decimal.TryParse(MellaFen.Client.Common.TripleDESCryptoHelper.Decrypt(_amountText).Replace(",", "").Replace("￥", "").Trim(), out num);
+                 decimal.TryParse((MellaFen.Client.Common.TripleDESCryptoHelper.Decrypt(_amountText) ?? "").Replace(",", "").Replace("￥", "").Trim(), out num);
 			  
                 return num;
         }
