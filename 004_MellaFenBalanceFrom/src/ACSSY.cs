@@ -82,6 +82,7 @@ namespace MellaFen.BalanceFrom
             Balance balance = new Balance();
             balance.IsSuccess = success;
             balance.Net = value;
+            balance.IsWD = durableFlag;
             balance.Msg = ret;
             balance.NetStr = valueStr.ToString();
             return balance;

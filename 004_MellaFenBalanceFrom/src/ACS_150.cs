@@ -1,4 +1,5 @@
 using System;
+using MellaFen.Common;
 using System.Runtime.InteropServices;
 
 namespace MellaFen.BalanceFrom

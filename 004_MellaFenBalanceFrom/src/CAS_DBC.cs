@@ -15,6 +15,8 @@ namespace MellaFen.BalanceFrom
             decimal values = 0;
             string Msg = string.Empty;
             bool success = false;
+            _getvalue = string.Empty;
+            _state = false;
 
             _portCom.DtrEnable = true;
             System.Threading.Thread.Sleep(Response_Time);

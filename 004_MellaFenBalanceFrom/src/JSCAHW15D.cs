@@ -34,6 +34,7 @@ namespace MellaFen.BalanceFrom
         private void ListenData(out decimal decValue, out string retmsg, out bool durableFlag)
         {
             durableFlag = false;
+            success = false;
             decValue = 0.0M;
             retmsg = "";
             System.Threading.Thread.Sleep(100);
@@ -74,6 +75,7 @@ namespace MellaFen.BalanceFrom
                 Match mValue = regValue.Match(str);
                 if (mValue.Success && decimal.TryParse(mValue.Value, out decValue))
                 {
+                    success = true;
                     return;
                 }
             }
@@ -90,6 +92,7 @@ namespace MellaFen.BalanceFrom
             return new Balance
             {
                 IsSuccess = success,
+                IsWD = complete,
                 Net = decValue,
                 NetStr = getvalue,
                 Msg = msg,
