@@ -1,6 +1,6 @@
 // Stand-in for the scale maker's library Bizerba.RIK.BizOposLib, which can't be had here. It plays
 // the scale: the gross weight in kg comes from the SCALE_WEIGHT environment variable; Tare (grams)
-// and ZeroScale act on what GetCurrentWeight returns.
+// and ZeroScale (which also clears the tare) act on what GetCurrentWeight returns.
 using System;
 using System.Globalization;
 
@@ -35,6 +35,7 @@ namespace Bizerba.RIK.BizOposLib
         public void ZeroScale()
         {
             zero = Gross();
+            Tare = 0;
         }
 
         /// <summary>Releases nothing: the stand-in holds no device.</summary>

@@ -28,11 +28,11 @@ namespace MellaFen.Tests.P004
             }
         }
 
-        /// <summary>Starts the stand-in scale on PortB playing the model, and waits until it is ready.</summary>
-        public ScalePair Play(string model, string gross, string tare = "0", string stable = "1")
+        /// <summary>Starts the stand-in scale on PortB (or the given port) playing the model, and waits until it is ready.</summary>
+        public ScalePair Play(string model, string gross, string tare = "0", string stable = "1", string port = null)
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScaleStandIn.exe");
-            scale = Process.Start(new ProcessStartInfo("mono", string.Join(" ", exe, model, PortB, gross, tare, stable)) { UseShellExecute = false, RedirectStandardOutput = true });
+            scale = Process.Start(new ProcessStartInfo("mono", string.Join(" ", exe, model, port ?? PortB, gross, tare, stable)) { UseShellExecute = false, RedirectStandardOutput = true });
             scale.StandardOutput.ReadLine();
             return this;
         }
