@@ -39,6 +39,7 @@ namespace MellaFen.BalanceFrom
                     case 'S': parity = Parity.Space; break;
                 }
                 _portCom = new SerialPort(printerPort, BaudRate, parity, ByteSize, (StopBits)StopBits1);
+                // Drivers that block in Read or ReadLine give up on a silent scale after this.
                 _portCom.ReadTimeout = 1000;
                 _portCom.Open();
                 MonoSerialPort.Adapt(_portCom);
