@@ -37,7 +37,8 @@ namespace MellaFen.ElectronicScaleFrom
         {
             // Init overrides the GParam defaults before the main form is created, so the form sees
             // these values.
-            GParam.CurrConnStr = @"E:\CloudPosPro\Client\WinPC\trunk\src\MellaFen.Client.POS\bin\Debug\AppData\cloudpos.db";
+            // The database path comes from the first argument when one is given.
+            GParam.CurrConnStr = args.Length > 0 ? args[0] : @"E:\CloudPosPro\Client\WinPC\trunk\src\MellaFen.Client.POS\bin\Debug\AppData\cloudpos.db";
             GParam.TenantId = "42";
             GParam.BrandId = "8888";
             return true;

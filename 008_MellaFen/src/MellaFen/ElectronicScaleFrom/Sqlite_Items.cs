@@ -137,9 +137,7 @@ namespace MellaFen.ElectronicScaleFrom
                                             "                                            GROUP BY ItemId ) b " +
                                             "                                ON a.Id = b.ItemId ", DTNOW.ToString("yyyy-MM-dd"), Convert.ToInt16(DTNOW.ToString("HHmm")), (int)(1 << ((int)DTNOW.DayOfWeek))));
             }
-            // SQLite parameter names are case-insensitive, so @categoryCode binds the
-            // "@CategoryCode" parameter.
-            strSql.Append(" WHERE a.CategoryId = @categoryCode AND a.TenantId = @TenantId AND a.MeasureFlag <> 'P'");
+            strSql.Append(" WHERE a.CategoryId = @CategoryCode AND a.TenantId = @TenantId AND a.MeasureFlag <> 'P'");
             // Throws if categoryCode is null.
             categoryCode = categoryCode.Trim();
             SQLiteParameter[] parameters = new SQLiteParameter[] { new SQLiteParameter("@TenantId", GParam.TenantId), new SQLiteParameter("@CategoryCode", categoryCode) };
