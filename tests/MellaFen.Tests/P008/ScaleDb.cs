@@ -59,8 +59,14 @@ namespace MellaFen.Tests.P008
                 }
             };
             timer.Start();
-            action();
-            timer.Stop();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+            }
             return text;
         }
     }

@@ -120,15 +120,14 @@ namespace MellaFen.ElectronicScaleFrom
                                 result = false;
                                 throw exc;
                             }
-                            // The connection is closed inside the item loop, after the first
-                            // item's transfer, while later items still call transfer.
-                            int ret2 = Win32Uility.PBusDisConnectEx(szSvrIP);
                             commandSuccessed = true;
                             if (ret == 0)
                                 msg = "传输成功!" + Environment.NewLine;
                             else
-                                msg = $"{msg}{szSvrIP}传输失败，返回的错误码 - {"ll_ret_" + ret + "dis_ret_" + ret2}，当前有效期 - {len}";
+                                msg = $"{msg}{szSvrIP}传输失败，返回的错误码 - {"ll_ret_" + ret}，当前有效期 - {len}";
                         }
+                        // The connection is closed once every item is sent.
+                        Win32Uility.PBusDisConnectEx(szSvrIP);
                     }
                 }
             }

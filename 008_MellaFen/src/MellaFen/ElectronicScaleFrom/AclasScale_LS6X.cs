@@ -87,6 +87,7 @@ namespace MellaFen.ElectronicScaleFrom
             TASSDKOnProgressEvent onProgress = new TASSDKOnProgressEvent(OnProgressEvent);
             // Convert.ToUInt32("0000") is 0. It is passed as the DataType argument.
             uint procType = Convert.ToUInt32("0000");
+            msg = "";
             foreach (Scales s in scales)
             {
                 var pcIp = MakeHostToDWord(s.Ip);
@@ -104,8 +105,6 @@ namespace MellaFen.ElectronicScaleFrom
                     return false;
                 }
             }
-            // Success clears msg, so the "下传成功" set above never reaches the caller.
-            msg = "";
             return true;
         }
 

@@ -155,10 +155,8 @@ namespace MellaFen.ElectronicScaleFrom
 
         private void BtnScale_Click(object sender, EventArgs e)
         {
-            var rows = dgvSaved.SelectedRows.Count > 0
-                ? dgvSaved.SelectedRows.Cast<DataGridViewRow>().Select(n => (n.DataBoundItem as DataRowView).Row).ToArray()
-                : _saved.Rows.Cast<DataRow>().ToArray();
-            new FrmElectronicWeigher(rows, cbbScale.Text, ToItemPararms(rows)).ShowDialog(this);
+            var rows = dgvSaved.SelectedRows.Cast<DataGridViewRow>().Select(n => (n.DataBoundItem as DataRowView).Row).ToArray();
+            new FrmElectronicWeigher(rows, cbbScale.Text, ToItemPararms(_saved.Rows.Cast<DataRow>())).ShowDialog(this);
         }
 
         /// <summary>

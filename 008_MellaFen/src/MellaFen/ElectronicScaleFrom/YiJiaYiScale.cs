@@ -150,8 +150,8 @@ namespace MellaFen.ElectronicScaleFrom
 
         /// <summary>
         /// Writes plu.txt in GB2312 and sends it as Sync_DataType_PLU (0x12) with
-        /// Sync_Action_DownLoad (0). It returns after the first scale whose device info is read, so
-        /// the scales after it get nothing.
+        /// Sync_Action_DownLoad (0) to each scale whose device info is read; the first failed task
+        /// ends the call with false.
         /// </summary>
         public override bool Download(List<Scales> scales, List<ItemPararm> items, Parameter parameter, out string msg)
         {
@@ -168,6 +168,7 @@ namespace MellaFen.ElectronicScaleFrom
             // The delegate is kept in a local so it stays reachable while the native task calls
             // back during SDK_WaitForTask.
             TASSDKOnProgressEvent onProgress = new TASSDKOnProgressEvent(OnProgressEvent_WaitFor);
+            msg = "";
             foreach (Scales s in scales)
             {
                 pcIp = MakeHostToDWord(s.Ip);
@@ -180,22 +181,16 @@ namespace MellaFen.ElectronicScaleFrom
                     if (DownLoadState == 0)
                     {
                         msg = "下传成功";
-                        SDK_Finalize();
-                        return true;
+                        continue;
                     }
                     msg = "错误号:" + DownLoadState;
                     SDK_Finalize();
                     return false;
                 }
-                // The SDK is finalized here, but the loop goes on to the next scale without
-                // calling SDK_Initialize again.
-                SDK_Finalize();
                 MessageBox.Show("获取设备信息出现异常！", "示例收银");
             }
-            // Reached when the list is empty or no scale answered. It returns true with an empty
-            // message.
+            // With no scale answering, it returns true with an empty message.
             SDK_Finalize();
-            msg = "";
             return true;
         }
 
