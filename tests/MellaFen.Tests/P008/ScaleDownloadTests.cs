@@ -106,9 +106,9 @@ namespace MellaFen.Tests.P008
                 var grid = ScaleDb.Get<System.Windows.Forms.DataGridView>(frm, "dgv1");
                 ScaleDb.Call(frm, "BtnAdd_Click", null, null);
                 grid.ClearSelection();
-                Assert.Equal("请先选择一个电子秤", ScaleDb.MessageOf(() => ScaleDb.Call(frm, "RunDownLoad")));
+                Assert.Equal("请先选择一个电子秤", ScaleDb.MessageOf(() => ScaleDb.Call(frm, "BtnDownload_Click", null, null)));
                 grid.Rows[0].Selected = true;
-                Assert.Equal("ip地址不能为空", ScaleDb.MessageOf(() => ScaleDb.Call(frm, "RunDownLoad")));
+                Assert.Equal("ip地址不能为空", ScaleDb.MessageOf(() => ScaleDb.Call(frm, "BtnDownload_Click", null, null)));
             }
         }
     }

@@ -344,7 +344,9 @@ namespace MellaFen.ElectronicScaleFrom
 
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            RunDownLoad();
+            // RunDownLoad reads the grid and shows message boxes, so it runs on the form's thread
+            // (Mono's Windows Forms can't draw from two threads); the click handler's DoEvents runs it.
+            Invoke(new Action(RunDownLoad));
         }
 
 
