@@ -2,11 +2,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
+using Labels.AppBuilder.Model;
 using Microsoft.Common;
 using Microsoft.WinControls.AppFace.Environment;
 using Microsoft.WinControls.Designers.CacheDao.Label;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 
 namespace WinModules.LabelBuilder.AppFace.Child.CollectItem
 {
@@ -55,11 +55,22 @@ namespace WinModules.LabelBuilder.AppFace.Child.CollectItem
             }
 
             List<LabelData> list = new List<LabelData>();
-            foreach (JObject item in (JArray)JObject.Parse(text)["list"] ?? new JArray())
+            foreach (LabelContent item in JsonConvert.DeserializeObject<LabelModelResponse>(text).list ?? new List<LabelContent>())
             {
-                LabelData data = item.ToObject<LabelData>();
-                data.PaperData = JsonConvert.DeserializeObject<Microsoft.WinControls.Designers.Common.PaperData>((string)item["Content"]);
-                list.Add(data);
+                list.Add(new LabelData
+                {
+                    TenantId = item.TenantId,
+                    BranchId = item.BranchId,
+                    LabelId = item.LabelId,
+                    LabelName = item.LabelName,
+                    PaperData = JsonConvert.DeserializeObject<Microsoft.WinControls.Designers.Common.PaperData>(item.Content),
+                    CreateTime = item.CreateTime,
+                    CreatorId = item.CreatorId,
+                    CreatorName = item.CreatorName,
+                    UpdateTime = item.UpdateTime,
+                    UpdatorId = item.UpdatorId,
+                    UpdatorName = item.UpdatorName
+                });
             }
             return list;
         }
