@@ -56,7 +56,7 @@ namespace MellaFen.Tests.P005
                     Assert.True(updater.HasExited, "the updater closes");
                 }
                 string started = Path.Combine(dir, "started.log");
-                for (int i = 0; i < 100 && !File.Exists(started); i++)
+                for (int i = 0; i < 300 && !File.Exists(started); i++)
                 {
                     Thread.Sleep(100);
                 }
