@@ -55,7 +55,7 @@ namespace MellaFen.AuthorizePay
                     string str;
                     // Settings are checked before any provider runs, so an incomplete set never
                     // reaches a provider.
-                    if (CheckParamsIntegrity(currentPay.CurrentPayment, currentPay.CommunicationIdentityParams, out str) != CommunicationIdentityParamsIncompleteTypes.Ok)
+                    if (CheckParamsIntegrity(currentPay.CurrentPayment, currentPay.CommunicationIdentityParams, out str) != CommunicationIdentityParamsIncompleteTypes.Lawful)
                     {
                         // A checker may return no message; a generic text is shown instead of an
                         // empty prompt.
@@ -144,6 +144,10 @@ namespace MellaFen.AuthorizePay
             if (currentPayment == SupportedPayment.YLPay)
             {
                 return YLPayPayment.CheckParamsIntegrity(arg, out errMessage);
+            }
+            if (currentPayment == SupportedPayment.WechatPayZy || currentPayment == SupportedPayment.AlipayZy)
+            {
+                return AuthorizePayFactory.CreateHave(arg).CheckParamsIntegrity(arg, out errMessage);
             }
             // Payments other than the three named providers are checked by the factory-made
             // handler.

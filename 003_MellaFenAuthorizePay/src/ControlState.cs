@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace MellaFen.AuthorizePay
 {
-    enum ControlState
+    public enum ControlState
     {
         Normal,
         Hover,

@@ -168,6 +168,11 @@ namespace MellaFen.AuthorizePay
         public bool WriteOffEnabled { get; set; }
 
         /// <summary>
+        /// 是否测试交易（写入历史的结果状态码为1）
+        /// </summary>
+        public bool IsTest { get; set; }
+
+        /// <summary>
         /// 实付金额
         /// </summary>
         internal decimal RealPayAmount { get; set; }

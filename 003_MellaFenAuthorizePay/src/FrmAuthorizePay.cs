@@ -13,11 +13,10 @@ using System.Windows.Forms;
 using System.IO;
 using System.Timers;
 using TDPayCore;
-using GalriNex;
 using Newtonsoft.Json;
-using Logger = GalriNex.Logger;
+using Logger = MellaFen.AuthorizePay.Logger;
 using System.Runtime.InteropServices;
-using ResponseBase = GalriNex.ResponseBase;
+using ResponseBase = MellaFen.AuthorizePay.Domain.ResponseBase;
 using TdUnPayCore;
 
 namespace MellaFen.AuthorizePay
@@ -1557,7 +1556,7 @@ namespace MellaFen.AuthorizePay
                         payResult.OutTradeTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     }
                     // FAILED and NONE both count as failure.
-                    if (payResult.PayResult == PayResult.FAILED || payResult.PayResult == PayResult.NONE)
+                    if (payResult.PayResult == PayResult.FAILED || payResult.PayResult == PayResult.UNKNOWN)
                     {
                         // Adds the "pay failed" prefix only when the channel message does not
                         // already contain it, then appends the sub error code and sub message in
@@ -1739,7 +1738,7 @@ namespace MellaFen.AuthorizePay
                                                     if (!string.IsNullOrEmpty(queryResult.OutTradeNo))
                                                     {
                                                         //当前版本POLY外卡支付宝2017-9-20：[按查询的结果为准]
-                                                        if (queryResult.SubPaymentType == SupportedPayment.AlipayKoubei && _currentPay.CurrentPayment == SupportedPayment.POLY)
+                                                        if (queryResult.SubPaymentType == SupportedPayment.Alipay && _currentPay.CurrentPayment == SupportedPayment.POLY)
                                                         {
                                                             // For POLY with an AlipayKoubei sub type, the trade
                                                             // number from the query replaces the one from the
@@ -1929,7 +1928,7 @@ namespace MellaFen.AuthorizePay
                     {
                         payResult.OutTradeTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     }
-                    if (payResult.PayResult == PayResult.FAILED || payResult.PayResult == PayResult.NONE)
+                    if (payResult.PayResult == PayResult.FAILED || payResult.PayResult == PayResult.UNKNOWN)
                     {
                         string msg = $"{((payResult.ErrorMessage ?? "").Contains("支付失败") ? "" : "支付失败，失败原因：")}{payResult.ErrorMessage}{(!string.IsNullOrEmpty(payResult.SubErrorCode) ? $"，子错误码：[{payResult.SubErrorCode}]" : "")}{(!string.IsNullOrEmpty(payResult.SubErrorMessage) ? $"，子错误信息：[{payResult.SubErrorMessage}]" : "")}";
 

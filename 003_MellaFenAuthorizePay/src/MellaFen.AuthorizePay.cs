@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using System.Net.Http;
 using System.Timers;
 using Newtonsoft.Json;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Security.Cryptography;
-using HttpLib;
-using Org;
 using TdUnPayCore;
 
 namespace MellaFen.AuthorizePay

@@ -1,6 +1,6 @@
 namespace MellaFen.AuthorizePay
 {
-    enum RoundStyle
+    public enum RoundStyle
     {
         None,
         All,

@@ -14,6 +14,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Web;
 using System.Security.Cryptography.X509Certificates;
+using AopSdk.Base;
 
 namespace MellaFen.AuthorizePay.Domain
 {

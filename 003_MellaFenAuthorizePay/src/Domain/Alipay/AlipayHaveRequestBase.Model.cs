@@ -1,6 +1,5 @@
 using AopSdk.Base;
 using Newtonsoft.Json;
-using MellaFen.AuthorizePay.Alipay;
 using System;
 using System.Collections.Generic;
 

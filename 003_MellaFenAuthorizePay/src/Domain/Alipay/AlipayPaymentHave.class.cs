@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MellaFen.AuthorizePay.SecurityOnline;
+using AopSdk.Base;
 
 namespace MellaFen.AuthorizePay.Domain.Alipay
 {

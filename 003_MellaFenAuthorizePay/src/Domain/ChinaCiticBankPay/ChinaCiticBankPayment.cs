@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using TDPayCore;
+using TdUnPayCore;
+using AliV2CR;
 
 namespace MellaFen.AuthorizePay.Domain.ChinaCiticBankPay
 {
@@ -50,7 +52,7 @@ namespace MellaFen.AuthorizePay.Domain.ChinaCiticBankPay
                 pay_way = currentPay.OrgPayWay, mch_pri_key = prikey, plat_pub_key = deskey,
                 EnableQueryOrderBtn = currentPay.WriteOffEnabled ? 1 : 0
             };
-            if (currentPay.SaleWay == PaymentSaleWay.Sale)
+            if (currentPay.SaleWay == PosSaleWay.Sale)
             {
                 if (currentPay.GoodInfoList != null && currentPay.GoodInfoList.Count > 0)
                 {
@@ -87,7 +89,7 @@ namespace MellaFen.AuthorizePay.Domain.ChinaCiticBankPay
 
             if (res1 == 1)
             {
-                if (type == PayClientOperType.Query && currentPay.FuncWriteOffCheckTenantBillNo != null)
+                if (type == PayClientOperType.QueryOrder && currentPay.FuncWriteOffCheckTenantBillNo != null)
                 {
                     r.HandleType = AuthorizePayResultHandleType.WRITEOFF;
                     string errmsg = currentPay.FuncWriteOffCheckTenantBillNo(res.out_trade_no);

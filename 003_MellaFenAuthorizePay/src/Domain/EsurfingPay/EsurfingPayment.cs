@@ -110,7 +110,7 @@ namespace MellaFen.AuthorizePay.Domain.EsurfingPay
             string macParams = requestBase.GetMacParameters();
             // The MAC has to be set before GetParameters is called, since "mac" is added to the
             // dictionary that call returns.
-            requestBase.Mac = MD5Helper.Encrypt(macParams);
+            requestBase.Mac = Common.Encrypt(macParams);
 
             IDictionary<string, string> paramDict = request.GetParameters();
             // Add throws if "mac" already exists, so GetParameters must not include it.

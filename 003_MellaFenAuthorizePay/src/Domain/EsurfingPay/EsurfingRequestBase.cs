@@ -7,7 +7,7 @@ namespace MellaFen.AuthorizePay.Domain.EsurfingPay
     /// <summary>
     /// 翼支付请求基类
     /// </summary>
-    internal class EsurfingRequestBase : RequestBase
+    internal class EsurfingRequestBase : RequestBase, IRequest
     {
         /// <summary>
         /// 商户ID

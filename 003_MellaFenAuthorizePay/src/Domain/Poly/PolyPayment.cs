@@ -92,7 +92,7 @@ namespace MellaFen.AuthorizePay.Domain.Poly
                     HostOrderNo = rolno[1];
                 }
             }
-            if (currentPay.SaleWay == PosSaleWay.Purchase)
+            if (currentPay.SaleWay == PosSaleWay.Sale)
             {
 
                 model = new PolyPayRequest()

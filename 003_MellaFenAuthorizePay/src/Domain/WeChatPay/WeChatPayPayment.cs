@@ -29,7 +29,7 @@ namespace MellaFen.AuthorizePay.Domain.WeChatPay
                    currentPay.OrderNo,
                    currentPay.CurrentPayment);
             var body = string.Format("条码支付-{0}-{1}", currentPay.TenantName, currentPay.BranchName);
-            var outMdel = currentPay.SaleWay == PosSaleWay.Pay ? outTradeNo : currentPay.OrgBillNo;//out_trade_no 在做退单查询的时候，使用原单号查询
+            var outMdel = currentPay.SaleWay == PosSaleWay.Sale ? outTradeNo : currentPay.OrgBillNo;//out_trade_no 在做退单查询的时候，使用原单号查询
             if (currentPay.SaleWay == PosSaleWay.Return)
             {
                 //原单号/原终端号
@@ -41,7 +41,7 @@ namespace MellaFen.AuthorizePay.Domain.WeChatPay
             }
 
             var totalAmount =
-                currentPay.SaleWay == PosSaleWay.Pay ? Convert.ToInt32(Math.Round(Math.Abs(currentPay.RealPayAmount), 2) * 100) : Convert.ToInt32(Math.Round(Math.Abs(currentPay.OrgPayAmount), 2) * 100);
+                currentPay.SaleWay == PosSaleWay.Sale ? Convert.ToInt32(Math.Round(Math.Abs(currentPay.RealPayAmount), 2) * 100) : Convert.ToInt32(Math.Round(Math.Abs(currentPay.OrgPayAmount), 2) * 100);
 
             var enter = "\n";
             var str = appid + enter + mch_id + enter + sub_mch_id + enter + wxPayMd5Key + enter + outMdel + enter + totalAmount.ToString();
@@ -70,7 +70,7 @@ namespace MellaFen.AuthorizePay.Domain.WeChatPay
                 wxpay_serverip = WeChatPayConfig.HOSTNAME,
             };
 
-            if (currentPay.SaleWay == PosSaleWay.Pay)
+            if (currentPay.SaleWay == PosSaleWay.Sale)
             {
                 wxRequest.auth_code = currentPay.Barcode;
                 wxRequest.sell_way = "A";

@@ -23,7 +23,7 @@ namespace MellaFen.AuthorizePay.Domain.WeChatPay
             var outTradeNo = !string.IsNullOrEmpty(currentPay.FlowNo)
                   ? currentPay.FlowNo
                   : AuthorizePayFunc.GenerateTenantFlowNo(currentPay.TenantCode, currentPay.BranchCode, currentPay.OrderNo, currentPay.CurrentPayment);
-            var outMdel = currentPay.SaleWay == PosSaleWay.Pay ? outTradeNo : currentPay.OrgBillNo;//out_trade_no 在做退单查询的时候，使用原单号查询
+            var outMdel = currentPay.SaleWay == PosSaleWay.Sale ? outTradeNo : currentPay.OrgBillNo;//out_trade_no 在做退单查询的时候，使用原单号查询
 
             if (currentPay.SaleWay == PosSaleWay.Return)
             {
@@ -34,11 +34,11 @@ namespace MellaFen.AuthorizePay.Domain.WeChatPay
                     outMdel = split[0];
                 }
             }
-            var totalAmount = currentPay.SaleWay == PosSaleWay.Pay ? Convert.ToInt32(Math.Round(Math.Abs(currentPay.RealPayAmount), 2) * 100) : Convert.ToInt32(Math.Round(Math.Abs(currentPay.OrgPayAmount), 2) * 100);
+            var totalAmount = currentPay.SaleWay == PosSaleWay.Sale ? Convert.ToInt32(Math.Round(Math.Abs(currentPay.RealPayAmount), 2) * 100) : Convert.ToInt32(Math.Round(Math.Abs(currentPay.OrgPayAmount), 2) * 100);
 
 
             var wxRequest = new WeChatPayZyRequest();
-            if (currentPay.SaleWay == PosSaleWay.Pay)
+            if (currentPay.SaleWay == PosSaleWay.Sale)
             {
               
                 wxRequest.key = wxPayMd5Key;
@@ -115,6 +115,24 @@ namespace MellaFen.AuthorizePay.Domain.WeChatPay
                 return CreateErrorResponse("JALVINO.AUTHORIZE.WX.NULLRESPONSE", "未能正确识别返回结果");
             }
             return response;
+        }
+
+        public CommunicationIdentityParamsIncompleteTypes CheckParamsIntegrity(CurrentPayViewModel currentPay, out string errMessage)
+        {
+            errMessage = "";
+            Func<string, string> getParamValue = name =>
+                AuthorizePayFunc.GetParamValue(currentPay.CurrentPaymentInfo.Code, name, currentPay.CommunicationIdentityParams);
+            if (string.IsNullOrEmpty(getParamValue("wx_app_id")) || string.IsNullOrEmpty(getParamValue("wx_mch_id")))
+            {
+                errMessage = "商户号没有配置";
+                return CommunicationIdentityParamsIncompleteTypes.BasicIncomplete;
+            }
+            if (string.IsNullOrEmpty(getParamValue("WxPayMd5Key")))
+            {
+                errMessage = "商户密钥没有配置";
+                return CommunicationIdentityParamsIncompleteTypes.OtherIncomplete;
+            }
+            return CommunicationIdentityParamsIncompleteTypes.Lawful;
         }
 
         IResponse CreateErrorResponse(string errCode, string errMsg)

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using TDPayCore;
-using TdUnPayCore.Entity;
 
 namespace MellaFen.AuthorizePay.Domain.WeChatPay
 {

@@ -1,5 +1,4 @@
 using System;
-using WxPayAPI;
 
 namespace MellaFen.AuthorizePay.Domain.WeChatPay
 {

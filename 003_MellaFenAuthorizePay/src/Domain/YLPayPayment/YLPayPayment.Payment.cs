@@ -157,7 +157,7 @@ namespace MellaFen.AuthorizePay.Domain.YLPayPayment
             if (tradeflag == 1)
             {
                 //如果是消费 并且 需要核销
-                if (operType == TdUnPayCore.PayClientOperType.xSale && currentPay.FuncWriteOffCheckTenantBillNo != null)
+                if (operType == AliV2CR.PayClientOperType.QueryOrder && currentPay.FuncWriteOffCheckTenantBillNo != null)
                 {
                     result.HandleType = AuthorizePayResultHandleType.WRITEOFF;
                     string message = currentPay.FuncWriteOffCheckTenantBillNo(pay_return.out_trade_no);

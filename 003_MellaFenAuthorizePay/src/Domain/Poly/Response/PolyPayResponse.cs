@@ -53,12 +53,12 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
                     result.Coupon_fee = (sum1 - sum2).ToString();
                     // Any service not containing "alipay" is treated as WeChat Pay. service must
                     // be non-null here.
-                    result.SubPaymentType = service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.Wxpay;
+                    result.SubPaymentType = service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.WeChatPay;
                     break;
                 case "0":
                     result.PayResult = PayResult.PAYWAITING;
                     result.OutTradeNo = orderid;
-                    result.SubPaymentType = service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.Wxpay;
+                    result.SubPaymentType = service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.WeChatPay;
                     break;
                 case "2":
                     result.PayResult = PayResult.FAILED;

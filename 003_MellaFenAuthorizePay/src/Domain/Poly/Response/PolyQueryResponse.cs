@@ -50,12 +50,12 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
                     result.Coupon_fee = (sum1 - sum2).ToString();
                     // Only services containing "alipay" map to Alipay, and everything else maps to
                     // Wxpay. A null service throws.
-                    result.SubPaymentType = service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.Wxpay;
+                    result.SubPaymentType = service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.WeChatPay;
                     break;
                 case "0":
                     result.PayResult = PayResult.PAYWAITING;
                     result.OutTradeNo = orderid;
-                    result.SubPaymentType = service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.Wxpay;
+                    result.SubPaymentType = service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.WeChatPay;
                     break;
                 case "2":
                     result.PayResult = PayResult.FAILED;

@@ -40,13 +40,13 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
                     // Total refunded minus total pri_paymoney. For example, refunds of 30 and 20
                     // against pri_paymoney of 60 give "-10".
                     result.Coupon_fee = (sum1 - sum2).ToString();
-                    result.SubPaymentType = this.lists[0].service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.Wxpay;
+                    result.SubPaymentType = this.lists[0].service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.WeChatPay;
                     break;
                 case "4001":
                     result.PayResult = PayResult.PAYWAITING;
                     result.OutTradeNo = orderid;
                     // Status 4001 also reads lists[0], so an empty list throws here.
-                    result.SubPaymentType = this.lists[0].service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.Wxpay;
+                    result.SubPaymentType = this.lists[0].service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.WeChatPay;
                     break;
                 case "4000":
                     result.PayResult = PayResult.FAILED;

@@ -32,12 +32,12 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
                     decimal.TryParse(refundmoney, out sum1);
                     decimal.TryParse(refundmoney, out sum2);
                     // service must be non-null for statuses 10000 and 4001.
-                    result.SubPaymentType = service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.Wxpay;
+                    result.SubPaymentType = service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.WeChatPay;
                     break;
                 case "4001":
                     result.PayResult = PayResult.PAYWAITING;
                     result.OutTradeNo = orderid;
-                    result.SubPaymentType = service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.Wxpay;
+                    result.SubPaymentType = service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.WeChatPay;
                     break;
                 case "4000":
                     result.PayResult = PayResult.FAILED;

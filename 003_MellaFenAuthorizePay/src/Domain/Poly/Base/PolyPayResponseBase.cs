@@ -1,0 +1,6 @@
+namespace MellaFen.AuthorizePay.Domain.Poly.Base
+{
+    public partial class PolyPayResponseBase : ResponseBase
+    {
+    }
+}
