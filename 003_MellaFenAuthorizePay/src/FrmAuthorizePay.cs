@@ -1555,7 +1555,7 @@ namespace MellaFen.AuthorizePay
                     {
                         payResult.OutTradeTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     }
-                    // FAILED and NONE both count as failure.
+                    // FAILED and UNKNOWN both count as failure.
                     if (payResult.PayResult == PayResult.FAILED || payResult.PayResult == PayResult.UNKNOWN)
                     {
                         // Adds the "pay failed" prefix only when the channel message does not
@@ -1740,7 +1740,7 @@ namespace MellaFen.AuthorizePay
                                                         //当前版本POLY外卡支付宝2017-9-20：[按查询的结果为准]
                                                         if (queryResult.SubPaymentType == SupportedPayment.Alipay && _currentPay.CurrentPayment == SupportedPayment.POLY)
                                                         {
-                                                            // For POLY with an AlipayKoubei sub type, the trade
+                                                            // For POLY with an Alipay sub type, the trade
                                                             // number from the query replaces the one from the
                                                             // first response.
                                                             payResult.OutTradeNo = queryResult.OutTradeNo;
