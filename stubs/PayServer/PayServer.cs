@@ -32,6 +32,8 @@ namespace PayServer
         private readonly TcpListener _listener;
         private readonly Thread _thread;
         private readonly Tls _tls;
+
+        public Tls Tls { get { return _tls; } }
         private volatile bool _stopped;
 
         public Orders Orders { get; private set; }

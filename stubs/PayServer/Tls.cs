@@ -23,6 +23,7 @@ namespace PayServer
         public Tls(string folder)
         {
             _folder = folder;
+            Certificate();
         }
 
         public static void OpenSsl(string folder, string arguments)
@@ -49,6 +50,14 @@ namespace PayServer
                 }
                 return _certificate ?? (_certificate = new X509Certificate2(pfx, "payserver"));
             }
+        }
+
+        /// <summary>A client certificate of this CA, as a PKCS#12 file with the given password.</summary>
+        public void MakeClientCertificate(string path, string password)
+        {
+            OpenSsl(_folder, "req -newkey rsa:2048 -nodes -keyout client.key -out client.csr -subj /CN=" + password);
+            OpenSsl(_folder, "x509 -req -in client.csr -CA payserver-ca.crt -CAkey payserver-ca.key -CAcreateserial -out client.crt -days 3650");
+            OpenSsl(_folder, "pkcs12 -export -out \"" + path + "\" -inkey client.key -in client.crt -passout pass:" + password + " -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
         }
 
         public SslStream Accept(Stream stream, string host)
