@@ -1595,6 +1595,8 @@ namespace MellaFen.AuthorizePay
                                     _coupon_fee = payResult.Coupon_fee;
                                     _outTradeNo = payResult.OutTradeNo;
                                     _outTenantRealBillNo = request.GetOrderNo();
+                                    _outTradeTime = payResult.OutTradeTime;
+                                    _trade_status = AuthorizePaymentTradeStatus.TRADE_SUCCESS;
 
                                     //设置支付结果
                                     if (GenerateResponseBody)
@@ -1959,6 +1961,8 @@ namespace MellaFen.AuthorizePay
                                     messageTitle = "";
                                     _outTradeNo = payResult.OutTradeNo;
                                     _outTenantRealBillNo = request.GetOrderNo();
+                                    _outTradeTime = payResult.OutTradeTime;
+                                    _trade_status = AuthorizePaymentTradeStatus.TRADE_SUCCESS;
                                     _coupon_fee = payResult.Coupon_fee;
 
                                     //设置支付结果

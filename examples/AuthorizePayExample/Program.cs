@@ -42,7 +42,6 @@ namespace AuthorizePayExample
                 OrgPayAmount = decimal.Parse(option("orgamount", "0")),
                 WriteOffEnabled = option("writeoff", "0") == "1",
                 ShowOnHoverBox = option("hover", "1") == "1",
-                SelfClosing = false,
                 TenantCode = "T001",
                 TenantName = "示例商户",
                 BranchCode = "B01",
