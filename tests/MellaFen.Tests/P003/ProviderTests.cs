@@ -90,6 +90,17 @@ namespace MellaFen.Tests.P003
             return response.GetCurrentPayResult();
         }
 
+        /// <summary>Write-off looks an earlier order up by its bill number, as the dialog does.</summary>
+        private static void WriteOff(object payment, CurrentPayViewModel pay, string billNo)
+        {
+            pay.FlowNo = billNo;
+            IRequest request = payment is IPayment ? ((IPayment)payment).MakeModel(pay) : ((IHavePayment)payment).MakeModel(pay);
+            IResponse response;
+            var found = Execute(payment, request.ChangeAsQueryRequest(billNo, new WriteOffOrder { TenantRealBillNo = billNo }), out response);
+            Assert.Equal(PayResult.SUCCESS, found.PayResult);
+            pay.FlowNo = "";
+        }
+
         [Theory]
         [InlineData(SupportedPayment.AlipayZy)]
         [InlineData(SupportedPayment.WechatPayZy)]
@@ -101,6 +112,7 @@ namespace MellaFen.Tests.P003
             IResponse response;
             var paid = Execute(payment, request, out response);
             Assert.Equal(PayResult.SUCCESS, paid.PayResult);
+            WriteOff(payment, sale, request.GetOrderNo());
             CurrentPayViewModel refund = Pay(kind, -5m, null, request.GetOrderNo(), 12.5m);
             Assert.Equal(PayResult.SUCCESS, Execute(payment, payment.MakeModel(refund), out _).PayResult);
 
@@ -126,6 +138,10 @@ namespace MellaFen.Tests.P003
             var paid = Execute(payment, request, out response);
             Assert.Equal(PayResult.SUCCESS, paid.PayResult);
             Assert.False(string.IsNullOrEmpty(paid.OutTradeNo));
+            if (kind != SupportedPayment.POLY)
+            {
+                WriteOff(payment, sale, request.GetOrderNo());
+            }
 
             CurrentPayViewModel refund = Pay(kind, -5m, null, request.GetOrderNo() + "/" + paid.OutTradeNo, 12.5m);
             IRequest refundRequest = payment.MakeModel(refund).ChangeAsRefundRequest();
@@ -153,10 +169,12 @@ namespace MellaFen.Tests.P003
             Assert.Equal(PayResult.SUCCESS, Execute(payment, response.ChangeAsQueryRequest(request, 3), out _).PayResult);
         }
 
-        [Fact]
-        public void Pending_payment_is_cancelled_after_a_poll()
+        [Theory]
+        [InlineData(SupportedPayment.POLY)]
+        [InlineData(SupportedPayment.Esurfing)]
+        public void Pending_payment_is_cancelled_after_a_poll(SupportedPayment kind)
         {
-            CurrentPayViewModel sale = Pay(SupportedPayment.POLY, 3m, Waiting);
+            CurrentPayViewModel sale = Pay(kind, 3m, Waiting);
             IPayment payment = AuthorizePayFactory.Create(sale);
             IRequest request = payment.MakeModel(sale);
             IResponse response;
