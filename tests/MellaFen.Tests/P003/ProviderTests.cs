@@ -106,10 +106,12 @@ namespace MellaFen.Tests.P003
         [InlineData(SupportedPayment.WechatPayZy)]
         public void Direct_sale_pays_refunds_and_a_pending_one_is_cancelled(SupportedPayment kind)
         {
-            CurrentPayViewModel sale = Pay(kind, 12.5m);
+            CurrentPayViewModel sale = Pay(kind, 12.5m, "123");
             IHavePayment payment = AuthorizePayFactory.CreateHave(sale);
-            IRequest request = payment.MakeModel(sale);
             IResponse response;
+            Assert.Equal(PayResult.FAILED, Execute(payment, payment.MakeModel(sale), out response).PayResult);
+            sale = Pay(kind, 12.5m);
+            IRequest request = payment.MakeModel(sale);
             var paid = Execute(payment, request, out response);
             Assert.Equal(PayResult.SUCCESS, paid.PayResult);
             WriteOff(payment, sale, request.GetOrderNo());
@@ -203,6 +205,7 @@ namespace MellaFen.Tests.P003
         [InlineData(SupportedPayment.YLPay)]
         public void Pay_client_sells_and_refunds(SupportedPayment kind)
         {
+            Assert.Equal(DialogResult.Cancel, AuthorizePay.AuthorizePay.Run(Pay(kind, 12.5m, "123"), null).DialogResult);
             CurrentPayViewModel sale = Pay(kind, 12.5m);
             CurrentPayResultViewModel paid = AuthorizePay.AuthorizePay.Run(sale, null);
             Assert.Equal(DialogResult.OK, paid.DialogResult);
