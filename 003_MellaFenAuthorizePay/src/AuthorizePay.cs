@@ -5,6 +5,7 @@ namespace MellaFen.AuthorizePay
     using MellaFen.AuthorizePay.Domain.ZalreNoPayment;
     using MellaFen.AuthorizePay.Domain.YLPayPayment;
     using MellaFen.AuthorizePay.Encrypt;
+    using MellaFen.Client.Common;
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
