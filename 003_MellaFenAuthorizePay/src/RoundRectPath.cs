@@ -6,7 +6,7 @@ namespace MellaFen.AuthorizePay
     /// <summary>
     /// 按圆角样式生成矩形路径
     /// </summary>
-    internal static class RoundRectPath
+    public static class RoundRectPath
     {
         public static GraphicsPath Create(Rectangle rect, int radius, RoundStyle style)
         {

@@ -83,7 +83,7 @@ namespace MellaFen.Controls
             Color back = _controlState == ControlState.Pressed ? PressColor : _controlState == ControlState.Hover ? HoverColor : BaseColor;
             if (back.IsEmpty) back = BaseColor;
             Color border = _controlState == ControlState.Pressed && !PressBorderColor.IsEmpty ? PressBorderColor : BorderColor;
-            using (GraphicsPath path = CreateRoundPath(rect, Radius))
+            using (GraphicsPath path = RoundRectPath.Create(rect, Radius, RoundStyle.All))
             {
                 if (!back.IsEmpty)
                     using (SolidBrush brush = new SolidBrush(back)) g.FillPath(brush, path);
@@ -125,23 +125,6 @@ namespace MellaFen.Controls
             if ((align & (ContentAlignment.MiddleLeft | ContentAlignment.MiddleCenter | ContentAlignment.MiddleRight)) != 0) flags |= TextFormatFlags.VerticalCenter;
             if ((align & (ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight)) != 0) flags |= TextFormatFlags.Bottom;
             return flags;
-        }
-
-        private static GraphicsPath CreateRoundPath(Rectangle rect, int radius)
-        {
-            GraphicsPath path = new GraphicsPath();
-            int d = Math.Min(radius * 2, Math.Min(rect.Width, rect.Height));
-            if (d <= 0)
-            {
-                path.AddRectangle(rect);
-                return path;
-            }
-            path.AddArc(rect.X, rect.Y, d, d, 180, 90);
-            path.AddArc(rect.Right - d, rect.Y, d, d, 270, 90);
-            path.AddArc(rect.Right - d, rect.Bottom - d, d, d, 0, 90);
-            path.AddArc(rect.X, rect.Bottom - d, d, d, 90, 90);
-            path.CloseFigure();
-            return path;
         }
     }
 }
