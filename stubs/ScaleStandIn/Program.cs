@@ -82,7 +82,6 @@ class Program
             case "read": Send(output, Frame()); break;
             case "tare": tare = gross - zero; break;
             case "zero": zero = gross; tare = 0; break;
-            case "clear": tare = 0; break;
         }
     }
 
