@@ -28,7 +28,8 @@ namespace ClientModelExample
 
             var back = bill.ToLocalModel();
             var firstLine = bill.SaleFlows[0].ToLocalModel(back.BillNo, PosSaleDataType.Sale);
-            Console.WriteLine("Back: bill {0}, {1}; line {2} {3} = {4}", back.BillNo, back.SaleMoney, firstLine.ItemName, firstLine.SaleQty, firstLine.Amount);
+            var payment = bill.PayFlows[0].ToLocalModel(back.BillNo);
+            Console.WriteLine("Back: bill {0}, {1}; line {2} {3} = {4}; paid {5} {6}", back.BillNo, back.SaleMoney, firstLine.ItemName, firstLine.SaleQty, firstLine.Amount, payment.PaymentName, payment.PayAmt);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using MellaFen.Client.Model;
 using MellaFen.WebApi.Client.Common;
@@ -99,6 +100,38 @@ namespace MellaFen.Tests.P006
             Assert.Equal(8m, line.ItemTastePrice);
             line.MeasureFlag = "F";
             Assert.Equal(8m, line.ItemTastePrice);
+        }
+
+        [Fact]
+        public void FromItem_prices_the_line_and_reads_the_discount_flag()
+        {
+            var line = (SaleFlow)new SaleFlow().FromItem(new Api.Item { SalePrice = 2.5m, IsDiscount = "Y" }, 4);
+            Assert.Equal(10m, line.SaleMoney);
+            Assert.Equal(PosBoolValue.Yes, line.IsDiscount);
+            Assert.Equal(PosBoolValue.No, ((SaleFlow)new SaleFlow().FromItem(new Api.Item { IsDiscount = "N" }, 1)).IsDiscount);
+        }
+
+        private static void FailInner()
+        {
+            throw new FormatException("bad code");
+        }
+
+        [Fact]
+        public void SendCloudViewModel_reports_the_inner_error_with_the_outer_stack()
+        {
+            Exception ex = null;
+            try
+            {
+                try { FailInner(); }
+                catch (Exception inner) { throw new InvalidOperationException("upload", inner); }
+            }
+            catch (Exception outer) { ex = outer; }
+            var report = new SendCloudViewModel(ex, "上传", PosSendCloudTag.Bill_CheckUpload);
+            Assert.Equal("B", report.Level);
+            Assert.Contains("子异常信息：bad code", report.ErrorMessage);
+            Assert.EndsWith("错误堆栈：" + ex.StackTrace, report.ErrorMessage);
+            Assert.Equal(nameof(ClientModelTests), report.FormInfo);
+            Assert.Equal(PosSendCloudTag.Bill_CheckUpload, report.Tag);
         }
 
         [Fact]
