@@ -1733,8 +1733,6 @@ namespace MellaFen.AuthorizePay
                                                 messageTitle = $"正在查询支付结果，当前第{queryTime}次";
                                                 IRequest queryRequest = response.ChangeAsQueryRequest(request, ++queryTime);
                                                 ResponseBase.ResponseCommonResult queryResult = null;
-                                                // _outTradeNo is not filled by BarCodeQuery. Only
-                                                // the POLY case below sets it.
                                                 if (BarCodeQuery(queryRequest, out queryResult))
                                                 {
                                                     if (!string.IsNullOrEmpty(queryResult.OutTradeNo))
@@ -2477,8 +2475,8 @@ namespace MellaFen.AuthorizePay
                     }
                     else if (queryResult.PayResult == PayResult.SUCCESS)
                     {
-                        // Success fills the bill number, trade time and coupon amount but leaves
-                        // _outTradeNo as it was.
+                        // Success fills the trade and bill numbers, trade time and coupon amount.
+                        _outTradeNo = queryResult.OutTradeNo;
                         _coupon_fee = queryResult.Coupon_fee;
                         _outTenantRealBillNo = request.GetOrderNo();
                         _outTradeTime = queryResult.OutTradeTime;
@@ -2516,8 +2514,7 @@ namespace MellaFen.AuthorizePay
         /// </summary>
         private bool BarCodeQueryHvae(IRequest request, out ResponseBase.ResponseCommonResult queryResult)
         {
-            // Same rules as BarCodeQuery, through the Have entity. This one also copies the trade
-            // number on success.
+            // Same rules as BarCodeQuery, through the Have entity.
             bool ret = false;
             queryResult = null;
             try

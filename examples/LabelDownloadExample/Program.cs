@@ -45,7 +45,7 @@ namespace LabelDownloadExample
                     }
                     else if (f is FrmMain)
                     {
-                        Console.WriteLine("preview shown: " + f.Text);
+                        Console.WriteLine("preview shown");
                         f.Close();
                     }
                 }

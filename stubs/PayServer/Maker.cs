@@ -1,3 +1,4 @@
+// Part of the stand-in payment server (stubs/PayServer) that the scan-to-pay library (003) talks to.
 namespace PayServer
 {
     using Newtonsoft.Json.Linq;
@@ -145,7 +146,11 @@ namespace PayServer
             }.ToString();
         }
 
-        /// <summary>The maker's pay client: a sale (interface_type 0) or a refund (1) of an earlier sale.</summary>
+        /// <summary>
+        /// The maker's pay client: a sale (interface_type 0) or a refund (1) of an earlier sale. A sale
+        /// with no barcode where the query-order button is enabled looks up an earlier paid order (the
+        /// out_trade_no sent, else this flow's) for the till to write off.
+        /// </summary>
         public string PayClient(Request r)
         {
             JObject info = JObject.Parse(r.Body);
@@ -154,7 +159,15 @@ namespace PayServer
             if (string.IsNullOrEmpty((string)info["evmetor_pay_id"]) || string.IsNullOrEmpty((string)info["softdog_id"]))
                 return reply.ToString();
             Order order;
-            if ((int)info["interface_type"] == 0)
+            if ((int)info["interface_type"] == 0 && string.IsNullOrEmpty((string)info["auth_code"]) && (int)info["EnableQueryOrderBtn"] == 1)
+            {
+                order = _orders.Find(provider, (string)info["out_trade_no"] ?? flowNo);
+                if (order == null || order.State != OrderState.Paid)
+                    return reply.ToString();
+                reply["PayClientOperType"] = 1; // QueryOrder
+                reply["out_trade_no"] = order.OrderNo;
+            }
+            else if ((int)info["interface_type"] == 0)
             {
                 order = _orders.Pay(provider, flowNo, decimal.Parse((string)info["total_amount"], CultureInfo.InvariantCulture), (string)info["auth_code"]);
                 // The client polls until the customer has confirmed.
@@ -171,7 +184,7 @@ namespace PayServer
             {
                 reply["tradeflag"] = 1;
                 reply["trade_no"] = order.TradeNo;
-                reply["total_amount"] = Math.Abs(decimal.Parse((string)info["refund_amount"], CultureInfo.InvariantCulture));
+                reply["total_amount"] = (int)info["interface_type"] == 0 ? order.Amount : Math.Abs(decimal.Parse((string)info["refund_amount"], CultureInfo.InvariantCulture));
                 reply["OrgTradeTime"] = order.Time.ToString("yyyy-MM-dd HH:mm:ss");
                 reply["mobile_pay_way"] = order.Wallet;
             }

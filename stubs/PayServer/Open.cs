@@ -1,3 +1,4 @@
+// Part of the stand-in payment server (stubs/PayServer) that the scan-to-pay library (003) talks to.
 namespace PayServer
 {
     using Newtonsoft.Json;

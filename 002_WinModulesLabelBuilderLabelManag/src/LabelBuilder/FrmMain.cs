@@ -6,14 +6,13 @@ using WinModules.LabelBuilder.AppFace.Child.CollectItem;
 namespace WinModules.LabelBuilder.PrintBrowser
 {
     /// <summary>
-    /// 标签构建器的预览窗口：只有下载窗口预览时设置的成员，标题为所预览模板的名称
+    /// 标签构建器的预览窗口：只有下载窗口预览时设置的成员
     /// </summary>
     public class FrmMain : Form
     {
         public FrmMain(int labelType)
         {
             LabelType = labelType;
-            Load += (s, e) => Text = DataList != null && DataList.Count > 0 ? DataList[0].LabelName : "";
         }
 
         public int LabelType { get; private set; }

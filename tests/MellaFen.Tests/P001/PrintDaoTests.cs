@@ -40,7 +40,7 @@ namespace MellaFen.Tests.P001
             Assert.Null(dao.Insert(new PrintSettingData { TenantId = 1, BranchId = 1 }).ErrMessage);
 
             var again = dao.Insert(new PrintSettingData { TenantId = 1, BranchId = 1 });
-            Assert.StartsWith("error from PrintSettingDao.Insert()", again.ErrMessage);
+            Assert.Equal("条码价签打印设置已经存在！", again.ErrMessage);
             Assert.Single(dao.Select(new PrintSettingQuery { TenantId = 1 }).Data);
         }
 

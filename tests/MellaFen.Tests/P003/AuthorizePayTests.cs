@@ -81,6 +81,11 @@ namespace MellaFen.Tests.P003
             object created = payment == SupportedPayment.AlipayZy || payment == SupportedPayment.WechatPayZy
                 ? (object)AuthorizePayFactory.CreateHave(pay) : AuthorizePayFactory.Create(pay);
             Assert.Equal(provider, created.GetType().Name);
+        }
+
+        [Fact]
+        public void Factory_refuses_a_kind_without_a_provider()
+        {
             Assert.Throws<NotSupportedException>(() => AuthorizePayFactory.Create(new CurrentPayViewModel { CurrentPayment = SupportedPayment.SjPay }));
         }
 

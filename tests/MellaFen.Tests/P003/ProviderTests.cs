@@ -210,6 +210,15 @@ namespace MellaFen.Tests.P003
             CurrentPayResultViewModel paid = AuthorizePay.AuthorizePay.Run(sale, null);
             Assert.Equal(DialogResult.OK, paid.DialogResult);
             Assert.False(string.IsNullOrEmpty(paid.OutTradeNo));
+            Assert.Equal(AuthorizePaymentTradeStatus.TRADE_SUCCESS, paid.TradeStatus);
+
+            // The pay client's query-order button: no barcode, the paid order is found and written off.
+            CurrentPayViewModel writeOff = Pay(kind, 12.5m, null);
+            writeOff.OrderNo = sale.OrderNo;
+            writeOff.WriteOffEnabled = true;
+            writeOff.FuncWriteOffCheckTenantBillNo = no => no == sale.OrderNo ? null : "单号不符";
+            CurrentPayResultViewModel writtenOff = AuthorizePay.AuthorizePay.Run(writeOff, null);
+            Assert.Equal(AuthorizePayResultHandleType.WRITEOFF + "/" + DialogResult.OK, writtenOff.HandleType + "/" + writtenOff.DialogResult);
 
             CurrentPayViewModel refund = Pay(kind, -12.5m, null, paid.OutTenantRealBillNo, 12.5m);
             Assert.Equal(DialogResult.OK, AuthorizePay.AuthorizePay.Run(refund, null).DialogResult);

@@ -119,6 +119,7 @@ namespace MellaFen.AuthorizePay.Domain.ChinaCiticBankPay
             }
             else
             {
+                r.TradeStatus = AuthorizePaymentTradeStatus.TRADE_SUCCESS;
                 AuthorizePayFunc.PlaySoundAsync(PayResult.SUCCESS, PaySoundMode.SoundA, null);
             }
 

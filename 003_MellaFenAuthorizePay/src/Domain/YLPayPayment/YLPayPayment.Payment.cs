@@ -190,6 +190,8 @@ namespace MellaFen.AuthorizePay.Domain.YLPayPayment
             {
                 AuthorizePayFunc.PlaySoundAsync(PayResult.SUCCESS, currentPay.SoundMode);
             }
+            if (needHandleSale)
+                result.TradeStatus = AuthorizePaymentTradeStatus.TRADE_SUCCESS;
 
             return result;
         }

@@ -96,6 +96,7 @@ namespace MellaFen.AuthorizePay.Domain.ZalreNoPayment
             }
             else
             {
+                result.TradeStatus = AuthorizePaymentTradeStatus.TRADE_SUCCESS;
                 AuthorizePayFunc.PlaySoundAsync(PayResult.SUCCESS, currentPay.SoundMode);
             }
             return result;

@@ -115,7 +115,7 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
                 // A duplicate is recognised only by the database error text, lower-cased first, so
                 // a change to the constraint name or the message wording turns it into a generic
                 // error.
-                if (messageTemp.IndexOf("labelname are not unique") >= 0 || (messageTemp.IndexOf("unique") >= 0 && messageTemp.IndexOf("labelname") >= 0))
+                if (messageTemp.IndexOf("labeltype are not unique") >= 0 || (messageTemp.IndexOf("unique") >= 0 && messageTemp.IndexOf("labeltype") >= 0))
                 {
                     result.ErrKey = "validate";
                     // LabelType 0 is named as the barcode price tag, any other value as the price
@@ -168,7 +168,7 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
             catch (Exception ex)
             {
                 string messageTemp = ex.Message.ToLower();
-                if (messageTemp.IndexOf("labelname are not unique") >= 0 || (messageTemp.IndexOf("unique") >= 0 && messageTemp.IndexOf("labelname") >= 0))
+                if (messageTemp.IndexOf("labeltype are not unique") >= 0 || (messageTemp.IndexOf("unique") >= 0 && messageTemp.IndexOf("labeltype") >= 0))
                 {
                     result.ErrKey = "validate";
                     result.ErrMessage = string.Format("{0}打印设置已经存在！", _settingData.LabelType == 0 ? "条码价签" : "标价签");

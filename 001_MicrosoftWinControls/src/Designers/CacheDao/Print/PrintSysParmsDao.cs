@@ -159,7 +159,7 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
             catch (Exception ex)
             {
                 string messageTemp = ex.Message.ToLower();
-                if (messageTemp.IndexOf("labelname are not unique") >= 0 || (messageTemp.IndexOf("unique") >= 0 && messageTemp.IndexOf("labelname") >= 0))
+                if (messageTemp.IndexOf("keyid are not unique") >= 0 || (messageTemp.IndexOf("unique") >= 0 && messageTemp.IndexOf("keyid") >= 0))
                 {
                     result.ErrKey = "validate";
                     result.ErrMessage = "该设置已经存在！";

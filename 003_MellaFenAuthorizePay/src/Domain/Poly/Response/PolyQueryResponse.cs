@@ -49,7 +49,7 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
                     // For example, paymoney 50 and receipt_amount 48 give a Coupon_fee of "2".
                     result.Coupon_fee = (sum1 - sum2).ToString();
                     // Only services containing "alipay" map to Alipay, and everything else maps to
-                    // Wxpay. A null service throws.
+                    // WeChatPay. A null service throws.
                     result.SubPaymentType = service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.WeChatPay;
                     break;
                 case "0":
