@@ -147,7 +147,7 @@ namespace MellaFen.ElectronicScaleFrom
                 Flow = n["flow"].ToString(),
                 PartNo = partNo,
                 Item_No = n["item_no"].ToString(),
-                Weighing = n["weighing"].ToString() == "计重" ? "1" : "0"
+                Weighing = WeighedFlag(n)
             }).ToList());
             LoadSaved();
             MessageBox.Show("保存成功");
@@ -160,9 +160,17 @@ namespace MellaFen.ElectronicScaleFrom
         }
 
         /// <summary>
-        /// Saved rows as the scales read them: weighed ('计重') is "1", counted "0".
+        /// The scales' and ItemBranch's weighed flag: '计重' (weighed) is "1", counted "0".
         /// </summary>
-        public static List<ItemPararm> ToItemPararms(IEnumerable<DataRow> rows)
+        private static string WeighedFlag(DataRow row)
+        {
+            return row["weighing"].ToString() == "计重" ? "1" : "0";
+        }
+
+        /// <summary>
+        /// Saved rows as the scales read them.
+        /// </summary>
+        private static List<ItemPararm> ToItemPararms(IEnumerable<DataRow> rows)
         {
             return rows.Select(n => new ItemPararm
             {
@@ -171,7 +179,7 @@ namespace MellaFen.ElectronicScaleFrom
                 ItemCode = n["item_no"].ToString(),
                 ItemName = n["item_name"].ToString(),
                 BarType = "07",
-                Weighing = n["weighing"].ToString() == "计重" ? "1" : "0",
+                Weighing = WeighedFlag(n),
                 Usedate = n["usedate"].ToString(),
                 FreshNo = n["partno"].ToString(),
                 SalePrice = MellaFen.Common.SIString.TryDec(n["sale_price"]),
