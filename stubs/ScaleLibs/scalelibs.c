@@ -66,7 +66,7 @@ int clear_tare_stdcall(char *s) { tare_kg = 0; return 0xF0; }
 #endif
 
 #ifdef LF_ACS_C2 /* LF_ACS_C2.dll: LFBalance; tare follows the P */
-int read_standard(unsigned char *buf) { return standard(buf, bits(), "P") == 0xF0 ? 240 : load(); }
+int read_standard(unsigned char *buf) { return standard(buf, bits(), "P"); }
 int send_tare(unsigned char *buf) { tare(); return 240; }
 int send_zero(void) { zero(); return 240; }
 #endif
