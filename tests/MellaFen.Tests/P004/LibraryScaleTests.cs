@@ -13,15 +13,9 @@ namespace MellaFen.Tests.P004
     /// </summary>
     public class LibraryScaleTests
     {
-        private static BalanceBaseNew Create(string model)
+        private static decimal ReadOn(ScalePair pair, string model, string port = null)
         {
-            return (BalanceBaseNew)Activator.CreateInstance(typeof(BalanceBaseNew).Assembly.GetType("MellaFen.BalanceFrom." + model, true));
-        }
-
-        private static decimal ReadOn(string model, string port)
-        {
-            BalanceBaseNew scale = Create(model);
-            Assert.True(scale.Open(port, 9600, 'N', 8, 1));
+            BalanceBaseNew scale = pair.Open(model, port);
             Balance b = scale.GetBalanceInfo();
             scale.Close();
             return b.Net;
@@ -43,7 +37,7 @@ namespace MellaFen.Tests.P004
             Environment.SetEnvironmentVariable("SCALE_WEIGHT", "1.25");
             using (var pair = new ScalePair())
             {
-                Assert.Equal(1.25m, ReadOn(model, pair.PortA));
+                Assert.Equal(1.25m, ReadOn(pair, model));
             }
         }
 
@@ -56,7 +50,7 @@ namespace MellaFen.Tests.P004
                 Process.Start(new ProcessStartInfo("ln", "-sf " + pair.PortA + " COM9") { UseShellExecute = false }).WaitForExit();
                 try
                 {
-                    Assert.Equal(1.25m, ReadOn("ACS_40D_XB", "COM9"));
+                    Assert.Equal(1.25m, ReadOn(pair, "ACS_40D_XB", "COM9"));
                 }
                 finally
                 {
@@ -70,8 +64,7 @@ namespace MellaFen.Tests.P004
         {
             using (var pair = new ScalePair().Play("DIBALCS1100N", "1.25", port: "127.0.0.1:9090"))
             {
-                BalanceBaseNew scale = Create("DIBALCS1100N");
-                Assert.True(scale.Open(pair.PortA, 9600, 'N', 8, 1));
+                BalanceBaseNew scale = pair.Open("DIBALCS1100N");
                 Assert.Equal(1.25m, scale.GetBalanceInfo().Net);
                 Assert.Equal(Status.Success, scale.SetTare());
                 Assert.Equal(0m, scale.GetBalanceInfo().Net);
@@ -86,12 +79,11 @@ namespace MellaFen.Tests.P004
         public void TareAndZeroActThroughTheLibrary(string model)
         {
             Environment.SetEnvironmentVariable("SCALE_WEIGHT", "1.25");
-            BalanceBaseNew scale = Create(model);
             using (var pair = new ScalePair())
             {
+                BalanceBaseNew scale = pair.Open(model);
                 try
                 {
-                    Assert.True(scale.Open(pair.PortA, 9600, 'N', 8, 1));
                     Assert.Equal(1.25m, scale.GetBalanceInfo().Net);
                     Assert.Equal(Status.Success, scale.SetTare());
                     Assert.Equal(0m, scale.GetBalanceInfo().Net);

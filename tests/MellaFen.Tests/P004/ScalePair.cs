@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using MellaFen.BalanceFrom;
+using Xunit;
 
 namespace MellaFen.Tests.P004
 {
@@ -35,6 +37,14 @@ namespace MellaFen.Tests.P004
             scale = Process.Start(new ProcessStartInfo("mono", string.Join(" ", exe, model, port ?? PortB, gross, tare, stable)) { UseShellExecute = false, RedirectStandardOutput = true });
             scale.StandardOutput.ReadLine();
             return this;
+        }
+
+        /// <summary>Creates the model's driver and opens it on PortA (or the given port).</summary>
+        public BalanceBaseNew Open(string model, string port = null)
+        {
+            var scale = (BalanceBaseNew)Activator.CreateInstance(typeof(BalanceBaseNew).Assembly.GetType("MellaFen.BalanceFrom." + model, true));
+            Assert.True(scale.Open(port ?? PortA, 9600, 'N', 8, 1));
+            return scale;
         }
 
         /// <summary>Writes raw bytes to PortB, as a scale would.</summary>

@@ -10,13 +10,6 @@ namespace MellaFen.Tests.P004
     /// </summary>
     public class SerialScaleTests
     {
-        private static BalanceBaseNew Open(string model, ScalePair pair)
-        {
-            var scale = (BalanceBaseNew)Activator.CreateInstance(typeof(BalanceBaseNew).Assembly.GetType("MellaFen.BalanceFrom." + model, true));
-            Assert.True(scale.Open(pair.PortA, 9600, 'N', 8, 1));
-            return scale;
-        }
-
         [Theory]
         [InlineData("ACSAa5a", false)]      // "\n\r" + grams, answered on 'P', through DataReceived
         [InlineData("ACS30AB", false)]      // the same frames sent on their own
@@ -41,7 +34,7 @@ namespace MellaFen.Tests.P004
         {
             using (var pair = new ScalePair().Play(model, "1.25"))
             {
-                BalanceBaseNew scale = Open(model, pair);
+                BalanceBaseNew scale = pair.Open(model);
                 Balance b = scale.GetBalanceInfo();
                 scale.Close();
                 Assert.True(b.IsSuccess, b.Msg);
@@ -55,7 +48,7 @@ namespace MellaFen.Tests.P004
         {
             using (var pair = new ScalePair().Play("OS2X", "1.25", "0", "0"))
             {
-                BalanceBaseNew scale = Open("OS2X", pair);
+                BalanceBaseNew scale = pair.Open("OS2X");
                 Balance b = scale.GetBalanceInfo();
                 Assert.True(b.IsSuccess);
                 Assert.False(b.IsWD);
@@ -67,7 +60,7 @@ namespace MellaFen.Tests.P004
         {
             using (var pair = new ScalePair().Play("A27E", "2.5"))
             {
-                BalanceBaseNew scale = Open("A27E", pair);
+                BalanceBaseNew scale = pair.Open("A27E");
                 Assert.False(scale.GetBalanceInfo().IsSuccess);
                 Assert.False(scale.GetBalanceInfo().IsSuccess);
                 Balance b = scale.GetBalanceInfo();
@@ -81,7 +74,7 @@ namespace MellaFen.Tests.P004
         {
             using (var pair = new ScalePair().Play("DIBALG100", "1.25"))
             {
-                BalanceBaseNew scale = Open("DIBALG100", pair);
+                BalanceBaseNew scale = pair.Open("DIBALG100");
                 Assert.Equal("超时,未取到数据！", scale.GetBalanceInfo().Msg);
                 Assert.Equal(1.25m, scale.GetBalanceInfo().Net);
             }
@@ -97,7 +90,7 @@ namespace MellaFen.Tests.P004
         {
             using (var pair = new ScalePair().Play(model, "1.25"))
             {
-                BalanceBaseNew scale = Open(model, pair);
+                BalanceBaseNew scale = pair.Open(model);
                 Assert.Equal(Status.Success, scale.SetTare());
                 Assert.Equal(0m, scale.GetBalanceInfo().Net);
                 if (zeroes)
@@ -115,7 +108,7 @@ namespace MellaFen.Tests.P004
         {
             using (var pair = new ScalePair())
             {
-                Balance b = Open("BARSIT", pair).GetBalanceInfo();
+                Balance b = pair.Open("BARSIT").GetBalanceInfo();
                 Assert.False(b.IsSuccess);
                 Assert.Equal("超时,未取到数据！", b.Msg);
             }
@@ -126,7 +119,7 @@ namespace MellaFen.Tests.P004
         {
             using (var pair = new ScalePair())
             {
-                BalanceBaseNew scale = Open("DS1X", pair);
+                BalanceBaseNew scale = pair.Open("DS1X");
                 pair.Write("\x01\x02S0ab.cdekg\x03\x04");
                 Balance b = scale.GetBalanceInfo();
                 Assert.False(b.IsSuccess);
@@ -144,7 +137,7 @@ namespace MellaFen.Tests.P004
         {
             using (var pair = new ScalePair().Play(model, gross, tare))
             {
-                Balance b = Open(model, pair).GetBalanceInfo();
+                Balance b = pair.Open(model).GetBalanceInfo();
                 Assert.False(b.IsSuccess);
                 Assert.Equal(msg, b.Msg);
             }
