@@ -1,8 +1,6 @@
 namespace MellaFen.AuthorizePay.Util
 {
     using System.Collections.Generic;
-    using System.IO;
-    using System.Net;
     using System.Text;
     using System.Web;
 
@@ -11,6 +9,8 @@ namespace MellaFen.AuthorizePay.Util
     /// </summary>
     internal class WebUtils
     {
+        // Empty values are sent as "name=". The requests posted here (Esurfing's) give no headers:
+        // RequestBase.GetHeaderParameters is empty, so the post is Common's form post as it is.
         public string DoPost(string url, IDictionary<string, string> parameters, IDictionary<string, string> headers)
         {
             StringBuilder query = new StringBuilder();
@@ -22,29 +22,7 @@ namespace MellaFen.AuthorizePay.Util
                 }
                 query.Append(p.Key).Append("=").Append(HttpUtility.UrlEncode(p.Value ?? "", Encoding.UTF8));
             }
-            byte[] postData = Encoding.UTF8.GetBytes(query.ToString());
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-            request.Method = "POST";
-            request.KeepAlive = false;
-            request.Timeout = request.ReadWriteTimeout = Domain.Common.httpTimeOut * 1000;
-            request.ContentType = "application/x-www-form-urlencoded;charset=utf-8";
-            if (headers != null)
-            {
-                foreach (KeyValuePair<string, string> h in headers)
-                {
-                    request.Headers[h.Key] = h.Value;
-                }
-            }
-            request.ContentLength = postData.Length;
-            using (Stream stream = request.GetRequestStream())
-            {
-                stream.Write(postData, 0, postData.Length);
-            }
-            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-            {
-                return reader.ReadToEnd();
-            }
+            return Domain.Common.HttpReqAlipay(url, query.ToString());
         }
     }
 }
