@@ -49,7 +49,7 @@ namespace PayServer
             string method = form["method"] ?? "";
             string node = method.Replace('.', '_') + "_response";
             var fields = form.AllKeys.Where(k => k != "sign" && !string.IsNullOrEmpty(form[k])).ToDictionary(k => k, k => form[k]);
-            string content = string.Join("&", new SortedDictionary<string, string>(fields).Select(f => f.Key + "=" + f.Value));
+            string content = Orders.SignContent(fields);
             var reply = new Dictionary<string, string>();
             bool signed = false;
             try
@@ -200,8 +200,7 @@ namespace PayServer
 
         private static string WeChatSign(IDictionary<string, string> fields, string key)
         {
-            var signed = new SortedDictionary<string, object>(fields.Where(f => f.Key != "sign" && f.Key != "key" && !string.IsNullOrEmpty(f.Value)).ToDictionary(f => f.Key, f => (object)f.Value));
-            return Orders.Md5(string.Join("&", signed.Select(f => f.Key + "=" + f.Value)) + "&key=" + key).ToUpper();
+            return Orders.Md5(Orders.SignContent(fields.Where(f => f.Key != "sign" && f.Key != "key" && !string.IsNullOrEmpty(f.Value))) + "&key=" + key).ToUpper();
         }
 
         private static string WeChatReply(SortedDictionary<string, string> reply, string key)

@@ -131,6 +131,12 @@ namespace PayServer
             }
         }
 
+        /// <summary>The fields sorted by name and joined as "k=v&amp;k=v", the text the providers sign.</summary>
+        public static string SignContent(IEnumerable<KeyValuePair<string, string>> fields)
+        {
+            return string.Join("&", new SortedDictionary<string, string>(fields.ToDictionary(f => f.Key, f => f.Value)).Select(f => f.Key + "=" + f.Value));
+        }
+
         public static string Md5(string text)
         {
             using (MD5 md5 = MD5.Create())

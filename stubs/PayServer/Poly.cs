@@ -25,7 +25,7 @@ namespace PayServer
             Dictionary<string, string> p = r.Body.Split('&').Where(f => f.Length > 0).Select(f => f.Split(new[] { '=' }, 2))
                 .ToDictionary(f => f[0], f => f.Length > 1 ? f[1] : "");
             string apikey = Get(p, "apikey"), key;
-            if (!Orders.MerchantKeys.TryGetValue(apikey, out key) || Sign(p.Where(f => f.Key != "sign").ToDictionary(f => f.Key, f => f.Value), key) != Get(p, "sign"))
+            if (!Orders.MerchantKeys.TryGetValue(apikey, out key) || Sign(p.Where(f => f.Key != "sign"), key) != Get(p, "sign"))
             {
                 return Reply(new Dictionary<string, string> { { "status", "4002" }, { "message", "签名错误" } }, null);
             }
@@ -99,9 +99,9 @@ namespace PayServer
             return ((long)(time.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds).ToString();
         }
 
-        private static string Sign(IDictionary<string, string> fields, string key)
+        private static string Sign(IEnumerable<KeyValuePair<string, string>> fields, string key)
         {
-            return Orders.Md5(string.Join("&", new SortedDictionary<string, string>(fields).Select(f => f.Key + "=" + f.Value)) + "&signkey=" + key);
+            return Orders.Md5(Orders.SignContent(fields) + "&signkey=" + key);
         }
 
         private static string Reply(Dictionary<string, string> fields, string key, List<object> lists = null)
