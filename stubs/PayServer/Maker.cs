@@ -87,21 +87,8 @@ namespace PayServer
             }
             if (order == null)
                 return fail("ACQ.TRADE_NOT_EXIST", "交易不存在").ToString();
-            string amount = order.Amount.ToString("0.00", CultureInfo.InvariantCulture);
-            var reply = new JObject
-            {
-                { "code", action == "AlipayV2pay" && order.State == OrderState.Waiting ? "10003" : "10000" },
-                { "msg", "Success" },
-                { "trade_no", order.TradeNo },
-                { "out_trade_no", order.OrderNo },
-                { "total_amount", amount },
-                { "receipt_amount", amount },
-                { "gmt_payment", order.Time.ToString("yyyy-MM-dd HH:mm:ss") },
-                { "send_pay_date", order.Time.ToString("yyyy-MM-dd HH:mm:ss") },
-                { "trade_status", order.State == OrderState.Paid ? "TRADE_SUCCESS" : order.State == OrderState.Waiting ? "WAIT_BUYER_PAY" : "TRADE_CLOSED" },
-                { "refund_fee", order.Refunded.ToString("0.00", CultureInfo.InvariantCulture) },
-                { "gmt_refund_pay", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") }
-            };
+            JObject reply = JObject.FromObject(Open.AlipayTrade(order, action == "AlipayV2pay"));
+            reply["gmt_refund_pay"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             return new JObject { { node, reply } }.ToString();
         }
 

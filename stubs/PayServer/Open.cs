@@ -102,18 +102,26 @@ namespace PayServer
                 reply["sub_msg"] = error == null ? "交易不存在" : error == "ACQ.PAYMENT_AUTH_CODE_INVALID" ? "支付失败，获取顾客账户信息失败，请顾客刷新付款码后重新收款" : "交易状态不允许退款";
                 return AlipayReply(node, reply);
             }
+            return AlipayReply(node, AlipayTrade(order, method == "alipay.trade.pay"));
+        }
+
+        /// <summary>An order as Alipay reports it, here and through the maker's server (Maker.cs).</summary>
+        public static Dictionary<string, string> AlipayTrade(Order order, bool pay)
+        {
             string amount = order.Amount.ToString("0.00", CultureInfo.InvariantCulture);
-            reply["code"] = method == "alipay.trade.pay" && order.State == OrderState.Waiting ? "10003" : "10000";
-            reply["msg"] = "Success";
-            reply["trade_no"] = order.TradeNo;
-            reply["out_trade_no"] = order.OrderNo;
-            reply["total_amount"] = amount;
-            reply["receipt_amount"] = amount;
-            reply["gmt_payment"] = order.Time.ToString("yyyy-MM-dd HH:mm:ss");
-            reply["send_pay_date"] = order.Time.ToString("yyyy-MM-dd HH:mm:ss");
-            reply["trade_status"] = order.State == OrderState.Paid ? "TRADE_SUCCESS" : order.State == OrderState.Waiting ? "WAIT_BUYER_PAY" : "TRADE_CLOSED";
-            reply["refund_fee"] = order.Refunded.ToString("0.00", CultureInfo.InvariantCulture);
-            return AlipayReply(node, reply);
+            return new Dictionary<string, string>
+            {
+                { "code", pay && order.State == OrderState.Waiting ? "10003" : "10000" },
+                { "msg", "Success" },
+                { "trade_no", order.TradeNo },
+                { "out_trade_no", order.OrderNo },
+                { "total_amount", amount },
+                { "receipt_amount", amount },
+                { "gmt_payment", order.Time.ToString("yyyy-MM-dd HH:mm:ss") },
+                { "send_pay_date", order.Time.ToString("yyyy-MM-dd HH:mm:ss") },
+                { "trade_status", order.State == OrderState.Paid ? "TRADE_SUCCESS" : order.State == OrderState.Waiting ? "WAIT_BUYER_PAY" : "TRADE_CLOSED" },
+                { "refund_fee", order.Refunded.ToString("0.00", CultureInfo.InvariantCulture) }
+            };
         }
 
         private static string AlipayReply(string node, Dictionary<string, string> reply)
