@@ -149,6 +149,9 @@ namespace MellaFen.Tests.P003
             IRequest refundRequest = payment.MakeModel(refund).ChangeAsRefundRequest();
             Assert.Equal(PayResult.SUCCESS, Execute(payment, refundRequest, out response).PayResult);
             refund.PayAmount = -8m;
+            // A refund of its own number: the flow number (order number, time to the second, two random
+            // digits) could otherwise repeat the first refund's, which the server takes as a repeat of it.
+            refund.OrderNo += "2";
             Assert.NotEqual(PayResult.SUCCESS, Execute(payment, payment.MakeModel(refund).ChangeAsRefundRequest(), out response).PayResult);
         }
 
