@@ -46,7 +46,6 @@ namespace Microsoft.Common
         /// </summary>
         public static int Update(DataRow _dr, string _filter, DbTransaction _trans, List<DbParameter> _filterParameters = null)
         {
-            List<DbParameter> parameters = new List<DbParameter>();
             StringBuilder sets = new StringBuilder();
             using (DbCommand cmd = CreateCommand("", _filterParameters, _trans.Connection, _trans))
             {

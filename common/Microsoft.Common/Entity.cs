@@ -16,7 +16,7 @@ namespace Microsoft.Common
         /// </summary>
         public static T GetValue<T>(this object _obj, string _name)
         {
-            return ConvertValue<T>(GetProperty(_obj, _name));
+            return (T)ConvertValue(GetProperty(_obj, _name), typeof(T));
         }
 
         /// <summary>
@@ -76,15 +76,7 @@ namespace Microsoft.Common
         }
 
         /// <summary>
-        /// 值转换为指定类型，可空类型和枚举按其基础类型转换
-        /// </summary>
-        public static T ConvertValue<T>(object _value)
-        {
-            return (T)ConvertValue(_value, typeof(T));
-        }
-
-        /// <summary>
-        /// 值转换为指定类型；空值为该类型的默认值
+        /// 值转换为指定类型，可空类型和枚举按其基础类型转换；空值为该类型的默认值
         /// </summary>
         public static object ConvertValue(object _value, Type _type)
         {
