@@ -36,18 +36,24 @@ namespace Microsoft.Common
                 }
             }
 
+            Dictionary<string, PropertyInfo> properties = new Dictionary<string, PropertyInfo>();
+            foreach (string name in columns)
+            {
+                PropertyInfo pi = typeof(T).GetProperty(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase);
+                if (pi != null && pi.CanWrite && _dt.Columns.Contains(name))
+                {
+                    properties[name] = pi;
+                }
+            }
+
             List<T> list = new List<T>();
             foreach (DataRow dr in _dt.Rows)
             {
                 T item = new T();
-                foreach (string name in columns)
+                foreach (KeyValuePair<string, PropertyInfo> column in properties)
                 {
-                    PropertyInfo pi = typeof(T).GetProperty(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase);
-                    if (pi == null || !pi.CanWrite || !_dt.Columns.Contains(name))
-                    {
-                        continue;
-                    }
-                    object value = dr[name];
+                    PropertyInfo pi = column.Value;
+                    object value = dr[column.Key];
                     bool isJson = value is string && pi.PropertyType.IsClass && pi.PropertyType != typeof(string);
                     pi.SetValue(item, isJson ? JsonConvert.DeserializeObject((string)value, pi.PropertyType) : Entity.ConvertValue(value, pi.PropertyType), null);
                 }
