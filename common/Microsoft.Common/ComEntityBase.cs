@@ -36,7 +36,6 @@ namespace Microsoft.Common
             {
                 DataTable dt = new DataTable(_tableName);
                 dt.Load(reader);
-                dt.TableName = _tableName;
                 return dt.NewRow();
             }
         }
