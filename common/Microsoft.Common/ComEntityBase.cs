@@ -36,7 +36,6 @@ namespace Microsoft.Common
             {
                 DataTable dt = new DataTable(_tableName);
                 dt.Load(reader);
-                dt.TableName = _tableName;
                 return dt.NewRow();
             }
         }
@@ -46,7 +45,6 @@ namespace Microsoft.Common
         /// </summary>
         public static int Update(DataRow _dr, string _filter, DbTransaction _trans, List<DbParameter> _filterParameters = null)
         {
-            List<DbParameter> parameters = new List<DbParameter>();
             StringBuilder sets = new StringBuilder();
             using (DbCommand cmd = CreateCommand("", _filterParameters, _trans.Connection, _trans))
             {
