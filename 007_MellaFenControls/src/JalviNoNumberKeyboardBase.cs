@@ -30,7 +30,10 @@ namespace MellaFen.Controls
         {
             TextBoxBase box = FindTextBox(InputControl);
             if (box == null) return;
+            // The clicked key has the focus, so Focus() runs the box's Enter, which may select all: keep the caret.
+            int selectionStart = box.SelectionStart, selectionLength = box.SelectionLength;
             box.Focus();
+            box.Select(selectionStart, selectionLength);
             string tag = ((Control)sender).Tag.ToString().ToLower();
             if (tag != "{backspace}")
             {

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -81,23 +83,47 @@ namespace MellaFen.Tests.P007
             Assert.False(first.Checked);
         }
 
-        [Fact]
-        public void Keypad_keys_type_into_the_input_box_and_raise_enter_and_cancel()
+        /// <summary>
+        /// Clicks the control's centre with xdotool, as a user does (the click moves the focus to
+        /// the control), and pumps the form's messages until the control has raised Click.
+        /// </summary>
+        private static void Click(Control control)
         {
-            var box = new SiXUNUCControl { InputText = "" };
-            var keypad = new JalviNoNumberSquareKeyboard { InputControl = box };
+            int clicks = 0;
+            EventHandler counter = (s, e) => clicks++;
+            control.Click += counter;
+            Point centre = control.PointToScreen(new Point(control.Width / 2, control.Height / 2));
+            Process.Start(new ProcessStartInfo("xdotool", "mousemove " + centre.X + " " + centre.Y + " click 1") { UseShellExecute = false }).Dispose();
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (clicks == 0 && DateTime.Now < end) Application.DoEvents();
+            control.Click -= counter;
+            Assert.Equal(1, clicks);
+        }
+
+        [Fact]
+        public void Keypad_keys_clicked_on_a_shown_form_type_at_the_caret_and_raise_enter_and_cancel()
+        {
+            var box = new SiXUNUCControl { Bounds = new Rectangle(0, 0, 300, 50), InputText = "" };
+            var keypad = new JalviNoNumberSquareKeyboard { Bounds = new Rectangle(0, 60, 297, 267), InputControl = box };
             int entered = 0, cancelled = 0;
             keypad.EnterClick += (s, e) => entered++;
             keypad.CancelClick += (s, e) => cancelled++;
-
-            foreach (var key in new[] { "keybtn1", "keybtn2", "keybtn00", "keybtnDot", "keybtn5", "keybtnReturn" })
-                Raise(Field<Control>(keypad, key), "OnClick", EventArgs.Empty);
-            Assert.Equal("1200.", box.InputText);
-            Raise(Field<Control>(keypad, "keybtnEnter"), "OnClick", EventArgs.Empty);
-            Raise(Field<Control>(keypad, "keybtnCancel"), "OnClick", EventArgs.Empty);
+            using (var form = new Form { ClientSize = new Size(300, 330) })
+            {
+                form.Controls.AddRange(new Control[] { box, keypad });
+                form.Show();
+                foreach (var key in new[] { "keybtn1", "keybtn2", "keybtn00", "keybtnDot", "keybtn5", "keybtnReturn" })
+                    Click(Field<Control>(keypad, key));
+                Assert.Equal("1200.", box.InputText);
+                Field<TextBox>(box, "txtInner").Select(1, 0);
+                Click(Field<Control>(keypad, "keybtn3"));
+                Assert.Equal("13200.", box.InputText);
+                Click(Field<Control>(keypad, "keybtnEnter"));
+                Click(Field<Control>(keypad, "keybtnCancel"));
+            }
             Assert.Equal(1, entered);
             Assert.Equal(1, cancelled);
-            Assert.Equal("1200.", box.InputText);
+            Assert.Equal("13200.", box.InputText);
         }
 
         [Fact]
