@@ -6,7 +6,7 @@ namespace WebApiClientCommonExample
 {
     /// <summary>
     /// Builds a sale line from an item, as the till does when an item is scanned, and the
-    /// signed parameter string of an item query.
+    /// parameter string of an item query that is to be signed.
     /// </summary>
     internal static class Program
     {
