@@ -76,7 +76,7 @@ namespace Microsoft.Common
         }
 
         /// <summary>
-        /// 值转换为指定类型，可空类型和枚举按其基础类型转换；空值为该类型的默认值
+        /// 值转换为指定类型，可空类型和枚举按其基础类型转换；空值为该类型的默认值；时间转为文本时格式为yyyy-MM-dd HH:mm:ss
         /// </summary>
         public static object ConvertValue(object _value, Type _type)
         {
@@ -95,7 +95,7 @@ namespace Microsoft.Common
             }
             if (type == typeof(string))
             {
-                return Convert.ToString(_value);
+                return _value is DateTime ? ((DateTime)_value).ToString("yyyy-MM-dd HH:mm:ss") : Convert.ToString(_value);
             }
             if (_value is IConvertible && typeof(IConvertible).IsAssignableFrom(type))
             {

@@ -20,6 +20,7 @@ namespace MellaFen.Tests.P002
     public class FrmDownLoadLabelTests : IDisposable
     {
         private const long PriceTag = 99972290000001, Barcode2 = 99972290000002;
+        private const string DateFormat = @"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d$";
         private readonly FrmDownLoadLabel m_form;
 
         public FrmDownLoadLabelTests()
@@ -86,6 +87,7 @@ namespace MellaFen.Tests.P002
             m_form.Download(Barcode2);
             var saved = Assert.Single(Stored());
             Assert.Equal(Barcode2, saved.LabelId);
+            Assert.Matches(DateFormat, saved.CreateTime);
             Assert.Equal(50, saved.PaperData.Width);
             Assert.Equal(0, saved.PaperData.LabelType);
 
@@ -93,7 +95,10 @@ namespace MellaFen.Tests.P002
             new LabelDao().Update(saved, true);
             Answer(DialogResult.Yes, DialogResult.OK);
             m_form.Download(Barcode2);
-            Assert.Equal("价签标签2", Assert.Single(Stored()).LabelName);
+            var overwritten = Assert.Single(Stored());
+            Assert.Equal("价签标签2", overwritten.LabelName);
+            // Overwriting keeps the built-in template's own times, in the same format as a new row's.
+            Assert.Matches(DateFormat, overwritten.CreateTime);
 
             Answer(DialogResult.No, DialogResult.OK);
             m_form.Download(Barcode2);
