@@ -5,6 +5,7 @@ namespace WinModules.LabelBuilder.LabelManage
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmDownLoadLabel));
             this.headPanel = new System.Windows.Forms.Panel();
             this.lbTitle = new System.Windows.Forms.Label();
             this.btnClose = new System.Windows.Forms.PictureBox();
@@ -39,6 +40,7 @@ namespace WinModules.LabelBuilder.LabelManage
             // btnClose
             // 
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnClose.Image = ((System.Drawing.Image)(resources.GetObject("btnClose.Image")));
             this.btnClose.Location = new System.Drawing.Point(764, 10);
             this.btnClose.Size = new System.Drawing.Size(24, 24);
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
