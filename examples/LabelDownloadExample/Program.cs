@@ -15,7 +15,7 @@ namespace LabelDownloadExample
     /// Does the label builder's part: logs in, sets the dialog's Proxy and ItemProxy and opens it.
     /// Once the templates are loaded it downloads the second built-in template twice (the second
     /// time answering "overwrite") and previews it, as the page's links would; a timer plays the
-    /// user and answers each message box with Yes and closes the preview.
+    /// user and answers each message box with Yes and closes the preview after 3 seconds.
     /// Usage: LabelDownloadExample [database file]
     /// </summary>
     public static class Program
@@ -29,10 +29,11 @@ namespace LabelDownloadExample
             AppCache.LoginData = new LoginData { UserId = 1, TenantId = 1, BranchId = 1 };
 
             var items = new PrintItemProxyBase();
-            items.Items.Add(new { Name = "Green tea 500ml", Price = 3.5m, BarCode = "6901234567892" });
+            items.Items.Add(new { styleCode = "GT-500", curPrice = "3.50", designSales = "4.00", size = "500ml", color = "绿茶", barCode = "6901234567892" });
             var form = new FrmDownLoadLabel { Proxy = new LabelProxyBase(), ItemProxy = items };
             form.MenuStatistic = (s, e) => form.BeginInvoke(new Action(() => Run(form)));
 
+            int previewTicks = 0;
             var user = new Timer { Interval = 200 };
             user.Tick += (s, e) =>
             {
@@ -43,7 +44,7 @@ namespace LabelDownloadExample
                         Console.WriteLine("answer Yes to: " + f.Text);
                         f.DialogResult = DialogResult.Yes;
                     }
-                    else if (f is FrmMain)
+                    else if (f is FrmMain && ++previewTicks == 15)
                     {
                         Console.WriteLine("preview shown");
                         f.Close();

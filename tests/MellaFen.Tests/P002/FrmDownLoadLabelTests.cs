@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -13,11 +14,13 @@ using Microsoft.WinControls.AppFace.Environment;
 using Microsoft.WinControls.Designers.CacheDao.Label;
 using WinModules.LabelBuilder.AppFace.Child.CollectItem;
 using WinModules.LabelBuilder.LabelManage;
+using WinModules.LabelBuilder.PrintBrowser;
 using Xunit;
+using ZXing;
 
 namespace MellaFen.Tests.P002
 {
-    public class FrmDownLoadLabelTests : IDisposable
+    public class FrmDownLoadLabelTests : IClassFixture<P001.LocalPrinter>, IDisposable
     {
         private const long PriceTag = 99972290000001, Barcode2 = 99972290000002;
         private const string DateFormat = @"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d$";
@@ -155,6 +158,31 @@ namespace MellaFen.Tests.P002
             var saved = Assert.Single(Stored());
             Assert.Equal("shop", saved.LabelName);
             Assert.Equal(40, saved.PaperData.Width);
+        }
+
+        [Fact]
+        public void Preview_draws_the_template_filled_with_the_sample_item()
+        {
+            m_form.ItemProxy.Items.Add(new { styleCode = "GT-500", curPrice = "3.50", barCode = "6901234567892" });
+            string read = null;
+            var user = new System.Windows.Forms.Timer { Interval = 500 };
+            user.Tick += (s, e) =>
+            {
+                FrmMain preview = Application.OpenForms.OfType<FrmMain>().FirstOrDefault();
+                if (preview == null)
+                {
+                    return;
+                }
+                user.Stop();
+                Control page = preview.Controls.OfType<PrintPreviewControl>().FirstOrDefault() ?? (Control)preview;
+                var shot = new Bitmap(page.Width, page.Height);
+                page.DrawToBitmap(shot, new Rectangle(Point.Empty, page.Size));
+                read = new BarcodeReader().Decode(shot)?.Text;
+                preview.Close();
+            };
+            user.Start();
+            m_form.Preview(PriceTag);
+            Assert.Equal("6901234567892", read);
         }
 
         [Fact]
