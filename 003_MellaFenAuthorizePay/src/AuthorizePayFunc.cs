@@ -16,6 +16,8 @@ namespace MellaFen.AuthorizePay
     internal static class AuthorizePayFunc
     {
         private static readonly Random _random = new Random();
+        private static readonly object _flowLock = new object();
+        private static long _lastFlowStamp;
 
         /// <summary>
         /// 读取支付参数，键为 AUTHPAY_{支付编码}_{参数名}；没有时返回空串
@@ -32,11 +34,17 @@ namespace MellaFen.AuthorizePay
         }
 
         /// <summary>
-        /// 生成商户支付流水号：租户、门店、单号中的字母数字，加支付通道、时间和随机数，最长32位
+        /// 生成商户支付流水号：租户、门店、单号中的字母数字，加支付通道和时间（到百分之一秒），最长32位。
+        /// 时间在本进程内只增不减：同一百分之一秒内再取号时顺延，所以流水号在本进程内不会重复
         /// </summary>
         public static string GenerateTenantFlowNo(string tenantCode, string branchCode, string orderNo, SupportedPayment payment)
         {
-            string suffix = ((int)payment).ToString("D2") + DateTime.Now.ToString("HHmmss") + GenerateRandomNumber(2);
+            long stamp;
+            lock (_flowLock)
+            {
+                stamp = _lastFlowStamp = Math.Max(DateTime.Now.Ticks / (TimeSpan.TicksPerMillisecond * 10), _lastFlowStamp + 1);
+            }
+            string suffix = ((int)payment).ToString("D2") + new DateTime(stamp * TimeSpan.TicksPerMillisecond * 10).ToString("yyMMddHHmmssff");
             string prefix = new string(((tenantCode ?? "") + (branchCode ?? "") + (orderNo ?? "")).Where(char.IsLetterOrDigit).ToArray());
             int max = 32 - suffix.Length;
             if (prefix.Length > max)

@@ -106,8 +106,8 @@ namespace MellaFen.Tests.P003
         [Fact]
         public void Flow_number_keeps_the_order_fits_32_characters_and_is_queried_as_merchant_number()
         {
-            string flowNo = AuthorizePayFunc.GenerateTenantFlowNo("T001", "B-01", "260101000123", SupportedPayment.Alipay);
-            Assert.StartsWith("T001B01260101000123", flowNo);
+            string flowNo = AuthorizePayFunc.GenerateTenantFlowNo("T001", "B-01", "260101123", SupportedPayment.Alipay);
+            Assert.StartsWith("T001B01260101123", flowNo);
             Assert.True(flowNo.All(char.IsLetterOrDigit));
             string longNo = AuthorizePayFunc.GenerateTenantFlowNo("TENANT0000001", "BRANCH0000001", "ORDER00000000000001", SupportedPayment.POLY);
             Assert.Equal(32, longNo.Length);

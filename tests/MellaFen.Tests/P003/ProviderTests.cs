@@ -56,7 +56,7 @@ namespace MellaFen.Tests.P003
             { SupportedPayment.YLPay, "EvmetorUnionPayCode=u1" },
         };
 
-        private static CurrentPayViewModel Pay(SupportedPayment payment, decimal amount, string barcode = Paid, string orgBill = null, decimal orgAmount = 0)
+        internal static CurrentPayViewModel Pay(SupportedPayment payment, decimal amount, string barcode = Paid, string orgBill = null, decimal orgAmount = 0)
         {
             return new CurrentPayViewModel
             {
@@ -83,7 +83,7 @@ namespace MellaFen.Tests.P003
         }
 
         /// <summary>Runs a request through an IPayment or an IHavePayment, as the dialog does.</summary>
-        private static ResponseBase.ResponseCommonResult Execute(object payment, IRequest request, out IResponse response)
+        internal static ResponseBase.ResponseCommonResult Execute(object payment, IRequest request, out IResponse response)
         {
             string body;
             response = payment is IPayment ? ((IPayment)payment).Execute(request, out body) : ((IHavePayment)payment).Execute(request, out body);
@@ -149,9 +149,6 @@ namespace MellaFen.Tests.P003
             IRequest refundRequest = payment.MakeModel(refund).ChangeAsRefundRequest();
             Assert.Equal(PayResult.SUCCESS, Execute(payment, refundRequest, out response).PayResult);
             refund.PayAmount = -8m;
-            // A refund of its own number: the flow number (order number, time to the second, two random
-            // digits) could otherwise repeat the first refund's, which the server takes as a repeat of it.
-            refund.OrderNo += "2";
             Assert.NotEqual(PayResult.SUCCESS, Execute(payment, payment.MakeModel(refund).ChangeAsRefundRequest(), out response).PayResult);
         }
 

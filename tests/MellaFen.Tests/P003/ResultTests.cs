@@ -1,0 +1,47 @@
+using MellaFen.AuthorizePay;
+using MellaFen.AuthorizePay.Domain;
+using Xunit;
+
+namespace MellaFen.Tests.P003
+{
+    /// <summary>The numbers a provider sends and gives back, and a lookup's outcome, as the dialog takes them.</summary>
+    public class ResultTests : IClassFixture<PayServerFixture>
+    {
+        private readonly PayServerFixture _fixture;
+
+        public ResultTests(PayServerFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        /// <summary>The provider the dialog uses for the kind, and the request it builds from the till's model.</summary>
+        private static IRequest MakeModel(CurrentPayViewModel pay, out object payment)
+        {
+            if (pay.CurrentPayment == SupportedPayment.AlipayZy)
+            {
+                IHavePayment have = AuthorizePayFactory.CreateHave(pay);
+                payment = have;
+                return have.MakeModel(pay);
+            }
+            IPayment direct = AuthorizePayFactory.Create(pay);
+            payment = direct;
+            return direct.MakeModel(pay);
+        }
+
+        [Fact]
+        public void Many_refunds_in_one_second_under_one_order_number_are_distinct_refunds()
+        {
+            object payment;
+            IRequest request = MakeModel(ProviderTests.Pay(SupportedPayment.POLY, 1m), out payment);
+            IResponse response;
+            var paid = ProviderTests.Execute(payment, request, out response);
+            CurrentPayViewModel refund = ProviderTests.Pay(SupportedPayment.POLY, -0.01m, null, request.GetOrderNo() + "/" + paid.OutTradeNo, 1m);
+            for (int i = 0; i < 100; i++)
+            {
+                IRequest refundRequest = MakeModel(refund, out payment).ChangeAsRefundRequest();
+                Assert.Equal(PayResult.SUCCESS, ProviderTests.Execute(payment, refundRequest, out response).PayResult);
+            }
+            Assert.Equal(100, _fixture.Server.Orders.Find("POLY", request.GetOrderNo()).RefundNos.Count);
+        }
+    }
+}
