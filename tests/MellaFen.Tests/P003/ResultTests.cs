@@ -43,5 +43,17 @@ namespace MellaFen.Tests.P003
             }
             Assert.Equal(100, _fixture.Server.Orders.Find("POLY", request.GetOrderNo()).RefundNos.Count);
         }
+
+        [Theory]
+        [InlineData(SupportedPayment.Alipay)]
+        [InlineData(SupportedPayment.AlipayZy)]
+        public void Write_off_lookup_of_an_unknown_bill_is_not_taken_as_waiting(SupportedPayment kind)
+        {
+            object payment;
+            IRequest request = MakeModel(ProviderTests.Pay(kind, 12.5m, null), out payment);
+            IResponse response;
+            var found = ProviderTests.Execute(payment, request.ChangeAsQueryRequest("T001B01NOSUCHBILL", new WriteOffOrder { TenantRealBillNo = "T001B01NOSUCHBILL" }), out response);
+            Assert.Equal(PayResult.UNKNOWN, found.PayResult);
+        }
     }
 }

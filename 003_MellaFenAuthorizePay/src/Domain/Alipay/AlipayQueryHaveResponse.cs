@@ -27,8 +27,9 @@ namespace MellaFen.AuthorizePay.Domain.Alipay
             if (Response == null)
                 return commonResult;
             bool hasSubCode = !string.IsNullOrEmpty(Response.SubCode);
-            AlipayTradeStatus tradeStatus1 = AlipayTradeStatus.TRADE_EXCEPT;
-            Enum.TryParse<AlipayTradeStatus>(Response.trade_status, out tradeStatus1);
+            AlipayTradeStatus tradeStatus1;
+            if (!Enum.TryParse<AlipayTradeStatus>(Response.trade_status, out tradeStatus1))
+                tradeStatus1 = AlipayTradeStatus.TRADE_EXCEPT;
             switch (tradeStatus1)
             {
                 case AlipayTradeStatus.TRADE_SUCCESS:

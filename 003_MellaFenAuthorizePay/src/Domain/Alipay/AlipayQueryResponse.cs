@@ -33,8 +33,9 @@ namespace MellaFen.AuthorizePay.Domain.Alipay
             if (Response == null)
                 return commonResult;
             bool hasSubCode = !string.IsNullOrEmpty(Response.SubCode);
-            AlipayTradeStatus tradeStatus1 = AlipayTradeStatus.TRADE_EXCEPT;
-            System.Enum.TryParse(Response.TradeStatus, out tradeStatus1);
+            AlipayTradeStatus tradeStatus1;
+            if (!System.Enum.TryParse(Response.TradeStatus, out tradeStatus1))
+                tradeStatus1 = AlipayTradeStatus.TRADE_EXCEPT;
             switch(tradeStatus1)
             {
                 case AlipayTradeStatus.TRADE_SUCCESS:
