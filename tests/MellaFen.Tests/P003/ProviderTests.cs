@@ -40,7 +40,7 @@ namespace MellaFen.Tests.P003
 
     public class ProviderTests : IClassFixture<PayServerFixture>
     {
-        private const string Paid = "280000000000000001", Waiting = "130000000000000009";
+        internal const string Paid = "280000000000000001", Waiting = "130000000000000009";
         private static int _order;
 
         private static readonly Dictionary<SupportedPayment, string> Settings = new Dictionary<SupportedPayment, string>

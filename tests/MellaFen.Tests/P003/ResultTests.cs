@@ -55,5 +55,33 @@ namespace MellaFen.Tests.P003
             var found = ProviderTests.Execute(payment, request.ChangeAsQueryRequest("T001B01NOSUCHBILL", new WriteOffOrder { TenantRealBillNo = "T001B01NOSUCHBILL" }), out response);
             Assert.Equal(PayResult.UNKNOWN, found.PayResult);
         }
+
+        [Fact]
+        public void Polled_direct_Alipay_sale_keeps_its_bill_number()
+        {
+            object payment;
+            IRequest request = MakeModel(ProviderTests.Pay(SupportedPayment.AlipayZy, 3m, ProviderTests.Waiting), out payment);
+            IResponse response;
+            Assert.Equal(PayResult.PAYWAITING, ProviderTests.Execute(payment, request, out response).PayResult);
+            ProviderTests.Execute(payment, response.ChangeAsQueryRequest(request, 1), out _);
+            IRequest query = response.ChangeAsQueryRequest(request, 2);
+            Assert.Equal(PayResult.SUCCESS, ProviderTests.Execute(payment, query, out _).PayResult);
+            Assert.Equal(request.GetOrderNo(), query.GetOrderNo());
+        }
+
+        /// <summary>The dialog sends a POLY refund as a refund request, a direct Alipay one as it is built.</summary>
+        [Theory]
+        [InlineData(SupportedPayment.POLY)]
+        [InlineData(SupportedPayment.AlipayZy)]
+        public void Refund_gives_the_trade_and_bill_numbers_of_the_sale(SupportedPayment kind)
+        {
+            object payment;
+            IRequest request = MakeModel(ProviderTests.Pay(kind, 12.5m), out payment);
+            IResponse response;
+            var paid = ProviderTests.Execute(payment, request, out response);
+            IRequest refund = MakeModel(ProviderTests.Pay(kind, -5m, null, request.GetOrderNo() + "/" + paid.OutTradeNo, 12.5m), out payment);
+            var refunded = ProviderTests.Execute(payment, payment is IPayment ? refund.ChangeAsRefundRequest() : refund, out response);
+            Assert.Equal(PayResult.SUCCESS + "/" + paid.OutTradeNo + "/" + request.GetOrderNo(), refunded.PayResult + "/" + refunded.OutTradeNo + "/" + refund.GetOrderNo());
+        }
     }
 }

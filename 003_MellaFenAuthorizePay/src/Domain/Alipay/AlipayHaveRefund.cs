@@ -18,6 +18,7 @@ namespace MellaFen.AuthorizePay.Domain.Alipay
             response.Response.SubCode = response.alipay_trade_refund_response.SubCode;
             response.Response.Msg = response.alipay_trade_refund_response.Msg;
             response.Response.SubMsg = response.alipay_trade_refund_response.SubMsg;
+            response.Response.TradeNo = response.alipay_trade_refund_response.TradeNo;
             response.out_trade_no = response.alipay_trade_refund_response.OutTradeNo;
             this.orderno = response.out_trade_no;
             return response;

@@ -24,7 +24,7 @@ namespace MellaFen.AuthorizePay.Domain.Alipay
         {
             AlipayHaveQuery alipayRequest = AutoMapping.ChangeAs<AlipayHavePay, AlipayHaveQuery>(request as AlipayHavePay);
             AlipQueryHave alipQuery = new AlipQueryHave();
-            alipQuery.out_trade_no = request.GetOrderNo();
+            alipQuery.out_trade_no = alipayRequest.orderno = request.GetOrderNo();
             alipayRequest.biz_content = Newtonsoft.Json.JsonConvert.SerializeObject(alipQuery);
             alipayRequest.sign_type = "RSA2";
             alipayRequest.format = "JSON";

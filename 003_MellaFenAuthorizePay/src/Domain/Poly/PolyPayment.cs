@@ -116,6 +116,7 @@ namespace MellaFen.AuthorizePay.Domain.Poly
                 {
                     apikey = key,
                     orderid = HostOrderNo,
+                    mch_orderid = currentPay.OrgBillNo.Split('/')[0],
                     mch_refund_no = merOrderNo,
                     nonce_str = AuthorizePayFunc.GenerateRandomNumber(32),
                     refundmoney = Math.Abs(currentPay.PayAmount).ToString(),
