@@ -59,10 +59,13 @@ namespace PayServer
 
         private string Alipay(string action, JObject q, string data)
         {
+            // app id[sp]store[sp]amount[sp][sp]private key, first part[sp]Alipay public key, first part
             string[] fields = data == null ? null : data.Split(new[] { "[sp]" }, StringSplitOptions.None);
             string node = action == "AlipayV2pay" ? "alipay_trade_pay_response" : action == "AlipayV2query" ? "alipay_trade_query_response" : "alipay_trade_refund_response";
             Func<string, string, JObject> fail = (sub, msg) => new JObject { { node, new JObject { { "code", "40004" }, { "msg", "Business Failed" }, { "sub_code", sub }, { "sub_msg", msg } } } };
-            if (fields == null || fields.Length < 3 || fields[0].Length == 0)
+            string key;
+            if (fields == null || fields.Length < 6 || !Orders.MerchantKeys.TryGetValue(fields[0], out key)
+                || key != fields[4] + q["privite_key_str_p2"] + "|" + fields[5] + q["alipay_publick_key_str_p2"])
                 return fail("ACQ.INVALID_SIGNATURE", "请求数据验签失败").ToString();
             string outTradeNo = (string)q["out_trade_no"];
             Order order;
@@ -94,9 +97,10 @@ namespace PayServer
 
         private string WeChat(string action, JObject q, string data)
         {
+            // appid, mch_id, sub_mch_id, key, out_trade_no, total_fee
             string[] fields = data == null ? null : data.Split('\n');
-            string outTradeNo = (string)q["out_trade_no"];
-            if (fields == null || fields.Length < 6 || fields[4] != outTradeNo)
+            string outTradeNo = (string)q["out_trade_no"], key;
+            if (fields == null || fields.Length < 6 || fields[4] != outTradeNo || !Orders.MerchantKeys.TryGetValue(fields[1], out key) || key != fields[3])
                 return new JObject { { "return_code", "FAIL" }, { "return_msg", "签名错误" } }.ToString();
             Func<string, string, string> fail = (code, msg) => new JObject { { "return_code", "SUCCESS" }, { "return_msg", "OK" }, { "result_code", "FAIL" }, { "err_code", code }, { "err_code_des", msg } }.ToString();
             Order order;
@@ -143,7 +147,10 @@ namespace PayServer
             JObject info = JObject.Parse(r.Body);
             string provider = r.Host, flowNo = (string)info["flow_no"];
             var reply = new JObject { { "tradeflag", 0 }, { "PayClientOperType", 0 }, { "out_trade_no", flowNo } };
-            if (string.IsNullOrEmpty((string)info["evmetor_pay_id"]) || string.IsNullOrEmpty((string)info["softdog_id"]))
+            // ChinaCitic's merchant sends its key pair; the maker's own pay id comes with the tenant's dongle id.
+            string merchant = (string)info["SwfitpassMchNo"], key;
+            string given = string.IsNullOrEmpty(merchant) ? (string)info["softdog_id"] : info["mch_pri_key"] + "|" + info["plat_pub_key"];
+            if (!Orders.MerchantKeys.TryGetValue(string.IsNullOrEmpty(merchant) ? (string)info["evmetor_pay_id"] ?? "" : merchant, out key) || key != given)
                 return reply.ToString();
             Order order;
             if ((int)info["interface_type"] == 0 && string.IsNullOrEmpty((string)info["auth_code"]) && (int)info["EnableQueryOrderBtn"] == 1)
@@ -157,9 +164,15 @@ namespace PayServer
             else if ((int)info["interface_type"] == 0)
             {
                 order = _orders.Pay(provider, flowNo, decimal.Parse((string)info["total_amount"], CultureInfo.InvariantCulture), (string)info["auth_code"]);
-                // The client polls until the customer has confirmed.
-                while (order != null && order.State == OrderState.Waiting)
+                // The client polls until the customer has confirmed; an order that waits until
+                // cancelled is cancelled, as the cashier would in the client's window.
+                while (order != null && order.State == OrderState.Waiting && !order.UntilCancelled)
                     _orders.Query(provider, flowNo);
+                if (order != null && order.UntilCancelled)
+                {
+                    _orders.Cancel(provider, flowNo);
+                    order = null;
+                }
             }
             else
             {

@@ -14,7 +14,7 @@ namespace PayServer
     /// <summary>
     /// The https providers: Alipay's open API (form fields RSA2-signed with the merchant's key,
     /// JSON replies signed with Alipay's), WeChat Pay's API (XML, MD5 sign; refund and reverse
-    /// only with a client certificate) and Esurfing (form fields with an MD5 mac, JSON replies).
+    /// only with the merchant's client certificate, whose CN is its mch_id) and Esurfing (form fields with an MD5 mac, JSON replies).
     /// </summary>
     public class Open
     {
@@ -147,7 +147,7 @@ namespace PayServer
                 reply["return_msg"] = "签名错误";
                 return WeChatReply(reply, null);
             }
-            if (r.Path.StartsWith("/secapi/") && r.ClientCertificate == null)
+            if (r.Path.StartsWith("/secapi/") && (r.ClientCertificate == null || r.ClientCertificate.Subject != "CN=" + get("mch_id")))
             {
                 reply["return_code"] = "FAIL";
                 reply["return_msg"] = "证书错误";

@@ -21,25 +21,34 @@ namespace PayServer
         public int Queries;
         public string Wallet;
         public DateTime Time;
+        public bool UntilCancelled;
         public List<string> RefundNos = new List<string>();
     }
 
     /// <summary>
     /// The orders the providers were sent, and the rules they share. A payment code is 18 digits
     /// and starts with 10-15 (WeChat) or 25-30 (Alipay); a code ending in 9 waits for the customer
-    /// to confirm, which happens at the second query.
+    /// to confirm, which happens at the second query; one ending in 8 waits until it is cancelled.
     /// </summary>
     public class Orders
     {
         private readonly List<Order> _orders = new List<Order>();
         private int _sequence;
 
-        /// <summary>The merchants' keys, as the providers hold them; the till is set up with the same.</summary>
+        /// <summary>
+        /// The merchants' keys, as the providers hold them; the till is set up with the same. The maker's
+        /// Alipay app and ChinaCitic's merchant hold a key pair ("private|public"); the maker's own pay
+        /// ids (ZalreNo, YLPay) belong to one tenant, whose dongle id the pay client sends.
+        /// </summary>
         public static readonly Dictionary<string, string> MerchantKeys = new Dictionary<string, string>
         {
             { "poly-api-key", "poly-sign-key" },
             { "1900000109", "wx-md5-key-0123456789abcdef012345" },
             { "esurfing-merchant", "esurfing-secret-key" },
+            { "app1", "0123456789abcdefPRIVATE|0123456789abcdefPUBLIC" },
+            { "citic-merchant", "citic-private-key|citic-platform-key" },
+            { "z1", "T001" },
+            { "u1", "T001" },
         };
 
         public static string CheckAuthCode(string code)
@@ -77,7 +86,8 @@ namespace PayServer
                         Amount = amount,
                         Wallet = wallet,
                         Time = DateTime.Now,
-                        State = authCode.EndsWith("9") ? OrderState.Waiting : OrderState.Paid
+                        State = authCode.EndsWith("9") || authCode.EndsWith("8") ? OrderState.Waiting : OrderState.Paid,
+                        UntilCancelled = authCode.EndsWith("8")
                     };
                     _orders.Add(order);
                 }
@@ -85,13 +95,13 @@ namespace PayServer
             }
         }
 
-        /// <summary>A query of a waiting order counts; the customer confirms at the second.</summary>
+        /// <summary>A query of a waiting order counts; the customer confirms at the second, unless the order waits until cancelled.</summary>
         public Order Query(string provider, string orderNo, string tradeNo = null)
         {
             lock (_orders)
             {
                 Order order = Find(provider, orderNo, tradeNo);
-                if (order != null && order.State == OrderState.Waiting && ++order.Queries >= 2)
+                if (order != null && order.State == OrderState.Waiting && ++order.Queries >= 2 && !order.UntilCancelled)
                 {
                     order.State = OrderState.Paid;
                     order.Time = DateTime.Now;

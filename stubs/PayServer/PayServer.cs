@@ -54,8 +54,11 @@ namespace PayServer
         public static int Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 8901;
-            using (PayServer server = new PayServer(port, args.Length > 1 ? args[1] : AppDomain.CurrentDomain.BaseDirectory))
+            string folder = args.Length > 1 ? args[1] : AppDomain.CurrentDomain.BaseDirectory;
+            using (PayServer server = new PayServer(port, folder))
             {
+                // WeChat's certificate for its merchant, which the till keeps as certificate/<mch_id>_cert.p12.
+                server._tls.MakeClientCertificate(Path.Combine(folder, "1900000109_cert.p12"), "1900000109");
                 Console.WriteLine("pay server on 127.0.0.1:{0}, CA {1}", server.Port, server._tls.CaFile);
                 Thread.Sleep(Timeout.Infinite);
             }
@@ -92,7 +95,7 @@ namespace PayServer
                         SslStream ssl = _tls.Accept(stream, request.Path.Split(':')[0]);
                         Request inner = Read(ssl);
                         inner.Host = request.Path.Split(':')[0];
-                        inner.ClientCertificate = ssl.RemoteCertificate;
+                        inner.ClientCertificate = _tls.Issued(ssl.RemoteCertificate) ? ssl.RemoteCertificate : null;
                         Answer(ssl, inner);
                         ssl.Dispose();
                     }

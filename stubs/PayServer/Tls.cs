@@ -10,7 +10,7 @@ namespace PayServer
     /// <summary>
     /// The stand-in's own CA and a server certificate for the https hosts, made with openssl on
     /// first use. The run makes mono trust the CA (cert-sync); the server asks for a client
-    /// certificate, which WeChat's refund and reverse send.
+    /// certificate, which WeChat's refund and reverse send, and takes only one this CA issued.
     /// </summary>
     public class Tls
     {
@@ -59,6 +59,20 @@ namespace PayServer
             OpenSsl(_folder, "req -newkey rsa:2048 -nodes -keyout client.key -out client.csr -subj /CN=" + password);
             OpenSsl(_folder, "x509 -req -in client.csr -CA payserver-ca.crt -CAkey payserver-ca.key -CAcreateserial -out client.crt -days 3650");
             OpenSsl(_folder, "pkcs12 -export -out \"" + path + "\" -inkey client.key -in client.crt -passout pass:" + password + " -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
+        }
+
+        /// <summary>Whether the certificate was signed by this CA.</summary>
+        public bool Issued(X509Certificate certificate)
+        {
+            X509Certificate2 ca = new X509Certificate2(CaFile);
+            using (X509Chain chain = new X509Chain())
+            {
+                chain.ChainPolicy.ExtraStore.Add(ca);
+                chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
+                chain.ChainPolicy.VerificationFlags = X509VerificationFlags.AllowUnknownCertificateAuthority;
+                return certificate != null && chain.Build(new X509Certificate2(certificate))
+                    && chain.ChainElements[chain.ChainElements.Count - 1].Certificate.Thumbprint == ca.Thumbprint;
+            }
         }
 
         public SslStream Accept(Stream stream, string host)
