@@ -20,8 +20,7 @@ namespace MellaFen.Tests.P003
         [InlineData(SupportedPayment.WeChatPay, "WxPayMd5Key", "wrong-key")]
         public void Maker_server_refuses_a_wrong_merchant_key(SupportedPayment kind, string name, string value)
         {
-            CurrentPayViewModel sale = ProviderTests.Pay(kind, 12.5m);
-            sale.CommunicationIdentityParams["AUTHPAY_" + kind + "_" + name] = value;
+            CurrentPayViewModel sale = Sale(kind, name, value);
             IPayment payment = AuthorizePayFactory.Create(sale);
             IRequest request = payment.MakeModel(sale);
             string body;
@@ -34,9 +33,15 @@ namespace MellaFen.Tests.P003
         [InlineData(SupportedPayment.ZalreNo, "EvmetorPayId", "z9")]
         public void Pay_client_refuses_a_wrong_merchant(SupportedPayment kind, string name, string value)
         {
+            Assert.Equal(DialogResult.Cancel, AuthorizePay.AuthorizePay.Run(Sale(kind, name, value), null).DialogResult);
+        }
+
+        /// <summary>A sale with a paying code whose merchant setting is replaced.</summary>
+        private static CurrentPayViewModel Sale(SupportedPayment kind, string name, string value)
+        {
             CurrentPayViewModel sale = ProviderTests.Pay(kind, 12.5m);
             sale.CommunicationIdentityParams["AUTHPAY_" + kind + "_" + name] = value;
-            Assert.Equal(DialogResult.Cancel, AuthorizePay.AuthorizePay.Run(sale, null).DialogResult);
+            return sale;
         }
     }
 }
