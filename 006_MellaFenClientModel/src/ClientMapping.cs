@@ -748,10 +748,10 @@ namespace MellaFen.Client.Model
             //如果是退货的时候，则要把提成乘以-1
             if (flow.Amount < 0)
             {
-                // A negative Amount marks a return line, and the commission sign is flipped here.
-                // This runs after any recomputation and also applies to a copied SalesmanAmt. If
-                // the stored value was already negative, it ends up positive.
-                flow.SalesmanAmt = flow.SalesmanAmt * -1;
+                // A negative Amount marks a return line, and its commission is made negative here.
+                // This runs after any recomputation and also applies to a copied SalesmanAmt. A
+                // value already negative (an "R" rate on the negative Amount) stays negative.
+                flow.SalesmanAmt = -Math.Abs(flow.SalesmanAmt.Value);
             }
             // This overload is the only sale-line mapping that computes commission. The offline
             // line mapping never sets SalesmanAmt at all.

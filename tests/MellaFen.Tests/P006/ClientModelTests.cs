@@ -22,6 +22,7 @@ namespace MellaFen.Tests.P006
             Assert.Equal(4m, Line(10m, 3, "M", 1.5m).SalesmanAmt);
             Assert.Equal(7m, Line(10m, 3, "N", 1.5m, 7m).SalesmanAmt);
             Assert.Equal(-2m, Line(-10m, 2, "M", 1m).SalesmanAmt);
+            Assert.Equal(-4m, Line(-35m, -1, "R", 0.1m).SalesmanAmt);
             Assert.Equal(-7m, Line(-10m, 2, "N", 1m, 7m).SalesmanAmt);
         }
 
