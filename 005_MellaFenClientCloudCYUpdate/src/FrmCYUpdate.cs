@@ -520,7 +520,7 @@ namespace MellaFen.Client.CloudCYUpdate
             Name = "FrmCYUpdate";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "天店 在线升级";
-            Load += new EventHandler(FrmCYUpdate_Load);
+            Shown += new EventHandler(FrmCYUpdate_Load);
             panelEx1.ResumeLayout(false);
             panelEx1.PerformLayout();
             panelEx2.ResumeLayout(false);
