@@ -2,6 +2,9 @@
 // it only shows that it was started, on the console and as a line in started.log beside itself.
 using System;
 using System.IO;
+using System.Reflection;
+
+[assembly: AssemblyFileVersion("1.0.0.0")]
 
 namespace MellaFen.Client.CY
 {

@@ -81,9 +81,9 @@ namespace MellaFen.Tests.P005
             {
                 try
                 {
-                    // The form's message box is a window captioned with the program's name.
+                    // The form's message box is a window captioned with the name and file version of the client beside it.
                     string windows = "";
-                    for (int i = 0; i < 150 && !windows.Contains("\"示例天店餐饮 V1.0\""); i++)
+                    for (int i = 0; i < 150 && !windows.Contains("\"天店餐饮收银标准版windows客户端 V1.0.0.0\""); i++)
                     {
                         Thread.Sleep(200);
                         ProcessStartInfo info = new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 };
@@ -94,7 +94,7 @@ namespace MellaFen.Tests.P005
                             xwininfo.WaitForExit();
                         }
                     }
-                    Assert.Contains("\"示例天店餐饮 V1.0\"", windows);
+                    Assert.Contains("\"天店餐饮收银标准版windows客户端 V1.0.0.0\"", windows);
                     Assert.False(updater.HasExited);
                     Assert.False(File.Exists(Path.Combine(dir, "started.log")));
                 }
@@ -111,7 +111,7 @@ namespace MellaFen.Tests.P005
         {
             string dir = Path.Combine(Path.GetTempPath(), "p005-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            foreach (string name in new[] { Updater, "DotNetZip.dll" })
+            foreach (string name in new[] { Updater, "DotNetZip.dll", "MellaFen.Client.CY.exe" })
             {
                 File.Copy(Path.Combine(Bin, name), Path.Combine(dir, name));
             }
