@@ -18,6 +18,7 @@ namespace PayServer
 
         private readonly string _folder;
         private X509Certificate2 _certificate;
+        private readonly X509Certificate2 _ca;
 
         public string CaFile { get { return Path.Combine(_folder, "payserver-ca.crt"); } }
 
@@ -25,6 +26,7 @@ namespace PayServer
         {
             _folder = folder;
             Certificate();
+            _ca = new X509Certificate2(CaFile);
         }
 
         public static void OpenSsl(string folder, string arguments)
@@ -64,14 +66,15 @@ namespace PayServer
         /// <summary>Whether the certificate was signed by this CA.</summary>
         public bool Issued(X509Certificate certificate)
         {
-            X509Certificate2 ca = new X509Certificate2(CaFile);
+            if (certificate == null)
+                return false;
             using (X509Chain chain = new X509Chain())
             {
-                chain.ChainPolicy.ExtraStore.Add(ca);
+                chain.ChainPolicy.ExtraStore.Add(_ca);
                 chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
                 chain.ChainPolicy.VerificationFlags = X509VerificationFlags.AllowUnknownCertificateAuthority;
-                return certificate != null && chain.Build(new X509Certificate2(certificate))
-                    && chain.ChainElements[chain.ChainElements.Count - 1].Certificate.Thumbprint == ca.Thumbprint;
+                return chain.Build(new X509Certificate2(certificate))
+                    && chain.ChainElements[chain.ChainElements.Count - 1].Certificate.Thumbprint == _ca.Thumbprint;
             }
         }
 
