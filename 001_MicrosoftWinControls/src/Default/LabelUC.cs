@@ -185,9 +185,8 @@ namespace Microsoft.WinControls.Default
         {
             get
             {
-                // Text is null until it is first set, and Trim then throws; after that, blank text
-                // reads as zero.
-                if (string.IsNullOrEmpty(this.Text.Trim()))
+                // Null or blank text reads as zero.
+                if (string.IsNullOrEmpty(this.Text) || string.IsNullOrEmpty(this.Text.Trim()))
                 {
                     return decimal.Zero;
                 }
@@ -256,9 +255,8 @@ namespace Microsoft.WinControls.Default
 
         protected override void OnSizeChanged(EventArgs e)
         {
-            // Calls OnResize and not OnSizeChanged, and the repaint is deferred through UIAssistor
-            // with a 50 value, not done in the handler.
-            base.OnResize(e);
+            // The repaint is deferred through UIAssistor with a 50 value, not done in the handler.
+            base.OnSizeChanged(e);
             UIAssistor.AsyncCall(this, "Refresh", null,50);
         }
         protected override void OnFontChanged(EventArgs e)
@@ -288,7 +286,8 @@ namespace Microsoft.WinControls.Default
                 _g = CreateGraphics();
             }
             // Bounds is in parent coordinates, so this fill is offset by the control's Location.
-            _g.FillRectangle(new SolidBrush(this.BackColor), this.Bounds);
+            using (SolidBrush backBrush = new SolidBrush(this.BackColor))
+                _g.FillRectangle(backBrush, this.Bounds);
             
             DrawParameters para = GetParameters(_g);
             // With AutoSize on, each paint resizes the control to the measured total of all three
@@ -308,7 +307,8 @@ namespace Microsoft.WinControls.Default
                 // shifted with it.
                 float y = this.Padding.Top + (this.Height - para.PrefixSize.Height) / 2 + m_prefixOffsetY;
                 Font font = (PrefixFont != null) ? PrefixFont : Font;
-                _g.DrawString(Prefix, font, new SolidBrush(ForeColor), x, y);
+                using (SolidBrush brush = new SolidBrush(ForeColor))
+                    _g.DrawString(Prefix, font, brush, x, y);
             }
 
             //write text
@@ -318,7 +318,8 @@ namespace Microsoft.WinControls.Default
                 float y = this.Padding.Top + (this.Height - para.TextSize.Height) / 2;
 
                 Font font = Font;
-                _g.DrawString(Text, font, new SolidBrush(ForeColor), x, y);
+                using (SolidBrush brush = new SolidBrush(ForeColor))
+                    _g.DrawString(Text, font, brush, x, y);
             }
 
             //write tail
@@ -329,7 +330,8 @@ namespace Microsoft.WinControls.Default
                 float x = para.X + para.PrefixSize.Width + para.TextSize.Width + TailOffsetX;
                 float y = this.Padding.Top + (this.Height - para.TailSize.Height) / 2 + TailOffsetY;
                 Font font = (TailFont != null) ? TailFont : Font;
-                _g.DrawString(Tail, font, new SolidBrush(ForeColor), x, y);
+                using (SolidBrush brush = new SolidBrush(ForeColor))
+                    _g.DrawString(Tail, font, brush, x, y);
             }
         }
 

@@ -10,6 +10,7 @@ namespace MellaFen.Tests.P001
         [Fact]
         public void LabelUC_Value_reads_the_text_as_a_number_and_blank_as_zero()
         {
+            Assert.Equal(0m, new LabelUC().Value);
             var label = new LabelUC { Text = " 12.5 " };
             Assert.Equal(12.5m, label.Value);
 
