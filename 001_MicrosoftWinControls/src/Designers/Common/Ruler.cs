@@ -93,7 +93,7 @@ namespace Microsoft.WinControls.Designers.Common
         private void DrawRule()
         {
             // A new bitmap the size of the designer is drawn and set as its background image; the
-            // earlier bitmap, graphics, pens and brushes are not disposed.
+            // earlier bitmap is disposed, while graphics, pens and brushes are not.
             Bitmap bitMap = new Bitmap(Designer.Width, Designer.Height);
             Graphics myGraphic = Graphics.FromImage(bitMap);
             myGraphic.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
@@ -104,7 +104,12 @@ namespace Microsoft.WinControls.Designers.Common
             DrawHorizontalRule(e);
             // 绘制垂直标尺
             this.DrawVerticalRule(e);
+            Image oldImage = this.Designer.BackgroundImage;
             this.Designer.BackgroundImage = bitMap;
+            if (oldImage != null && oldImage != bitMap)
+            {
+                oldImage.Dispose();
+            }
         }
 
         /// <summary>
