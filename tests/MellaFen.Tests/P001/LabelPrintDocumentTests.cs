@@ -64,6 +64,16 @@ namespace MellaFen.Tests.P001
         }
 
         [Fact]
+        public void A_document_printed_again_prints_all_its_labels_again()
+        {
+            var doc = new LabelPrintDocument { Config = Sheet(2, 2, 0), Data = new List<Record> { new Record { Name = "A", PrintCount = 5 } }, PrintController = new PreviewPrintController() };
+            doc.Print();
+            Record.Drawn.Clear();
+            doc.Print();
+            Assert.Equal(5, Record.Drawn.Count);
+        }
+
+        [Fact]
         public void A_turned_sheet_is_padded_to_whole_pages_and_each_page_printed_in_reverse()
         {
             var pages = Print(Sheet(1, 2, 180), new Record { Name = "A" }, new Record { Name = "B", PrintCount = 2 });

@@ -171,7 +171,9 @@ namespace Microsoft.WinControls.Designers.PrintPraser
 
             // Every later page reads from this list by index, so it has to be built before the
             // first PrintPage call.
-            m_printList = ConvertToPrintList();
+            m_printList = string.IsNullOrEmpty(ValidateData()) ? ConvertToPrintList() : new List<object>();
+            m_currentPageIndex = 0;
+            m_currentRowIndex = 0;
         }
 
         /// <summary>
@@ -658,10 +660,10 @@ namespace Microsoft.WinControls.Designers.PrintPraser
             {
                 return;
             }
-            // Here Left and Top are converted by DPI before the coordinate conversion, unlike the
+            // Here Left and Top are converted by DPI together with the label origin, like the
             // text elements. Width and height follow the other elements' order.
-            int x = _bounds.X + ConvertCoordValue_Pixel(ConvertToPixel(_g.DpiX, _e.Left)) + m_offsetX;
-            int y = _bounds.Y + ConvertCoordValue_Pixel(ConvertToPixel(_g.DpiY, _e.Top)) + m_offsetY;
+            int x = ConvertToPixel(_g.DpiX, _bounds.X + ConvertCoordValue_Pixel(_e.Left) + m_offsetX);
+            int y = ConvertToPixel(_g.DpiY, _bounds.Y + ConvertCoordValue_Pixel(_e.Top) + m_offsetY);
             int w = ConvertCoordValue_Pixel(_e.Width);
             int h = ConvertCoordValue_Pixel(_e.Height);
 
@@ -837,12 +839,15 @@ namespace Microsoft.WinControls.Designers.PrintPraser
                     // elements.
                     matrix.RotateAt(270, new PointF(_point_x, _point_y));
                     _g.Transform = matrix;
+                    try
                     {
                         BarCodeTool.CreateBarCode(_g, _rectAngle, text, printFont, bEncoding, _fomat, rectLabel, Config.LabelSetupData.ReverseAngle > 0);
                     }
-
-                    matrix.RotateAt(90, new PointF(_point_x, _point_y));
-                    _g.Transform = matrix;
+                    finally
+                    {
+                        matrix.RotateAt(90, new PointF(_point_x, _point_y));
+                        _g.Transform = matrix;
+                    }
                 }
                 else
                 {
