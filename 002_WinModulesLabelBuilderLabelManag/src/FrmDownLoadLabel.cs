@@ -162,8 +162,11 @@ namespace WinModules.LabelBuilder.LabelManage
                 recommendData = GetRecommendLabel();
 
                 //绑定JS事件
-                InitWebBrowser(wbPriceTag);
-                InitWebBrowser(wbLabel);
+                this.BeginInvoke(new MethodInvoker(() =>
+                {
+                    InitWebBrowser(wbPriceTag);
+                    InitWebBrowser(wbLabel);
+                }));
                 // Raised with null sender and args once loading has been started, from the worker
                 // thread.
                 MenuStatistic?.Invoke(null, null);
