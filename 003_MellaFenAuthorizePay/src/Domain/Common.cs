@@ -93,7 +93,7 @@ namespace MellaFen.AuthorizePay.Domain
                     var polyParameterAttribute = att[0] as PolyParameterAttribute;
                     if (polyParameterAttribute != null && ! polyParameterAttribute.Parameter)
                     {
-                        break;
+                        continue;
                     }
                 }
                 if (mi != null && mi.IsPublic && mi.Invoke(obj, new Object[] { }) != null && !string.IsNullOrEmpty(mi.Invoke(obj, new Object[] { }).ToString())
