@@ -120,9 +120,8 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
             foreach (string item in d.Keys)
             {
                 string val = "";
-                // Strings are signed as they are, and other values as compact JSON. A JSON null
-                // field makes GetType throw here.
-                if (typeof(string) == d[item].GetType())
+                // Strings are signed as they are, and other values, including JSON null, as compact JSON.
+                if (d[item] != null && typeof(string) == d[item].GetType())
                 {
                     val = d[item].ToString();
                 }
