@@ -78,7 +78,7 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
             foreach (string item in d.Keys)
             {
                 string val = "";
-                if (typeof(string) == d[item].GetType())
+                if (d[item] is string)
                 {
                     val = d[item].ToString();
                 }
