@@ -31,6 +31,7 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
                     decimal sum1 = 0; decimal sum2 = 0;
                     decimal.TryParse(refundmoney, out sum1);
                     decimal.TryParse(refundmoney, out sum2);
+                    result.PayAmount = sum1;
                     // service must be non-null for statuses 10000 and 4001.
                     result.SubPaymentType = service.Contains("alipay") ? SupportedPayment.Alipay : SupportedPayment.WeChatPay;
                     break;
@@ -91,7 +92,7 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
                 string val = "";
                 // String fields are used verbatim, and other JSON values are serialized before
                 // signing.
-                if (typeof(string) == d[item].GetType())
+                if (d[item] != null && typeof(string) == d[item].GetType())
                 {
                     val = d[item].ToString();
                 }
