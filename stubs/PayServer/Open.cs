@@ -195,7 +195,8 @@ namespace PayServer
                 reply["transaction_id"] = order.TradeNo;
                 reply["out_trade_no"] = order.OrderNo;
                 reply["total_fee"] = ((int)(order.Amount * 100)).ToString();
-                reply["time_end"] = order.Time.ToString("yyyyMMddHHmmss");
+                if (order.State == OrderState.Paid)
+                    reply["time_end"] = order.Time.ToString("yyyyMMddHHmmss");
                 reply["trade_state"] = order.State == OrderState.Paid ? "SUCCESS" : order.State == OrderState.Waiting ? "NOTPAY" : "REVOKED";
                 if (action == "refund")
                 {

@@ -17,7 +17,7 @@ namespace MellaFen.Tests.P003
         /// <summary>The provider the dialog uses for the kind, and the request it builds from the till's model.</summary>
         private static IRequest MakeModel(CurrentPayViewModel pay, out object payment)
         {
-            if (pay.CurrentPayment == SupportedPayment.AlipayZy)
+            if (pay.CurrentPayment == SupportedPayment.AlipayZy || pay.CurrentPayment == SupportedPayment.WechatPayZy)
             {
                 IHavePayment have = AuthorizePayFactory.CreateHave(pay);
                 payment = have;
@@ -45,15 +45,16 @@ namespace MellaFen.Tests.P003
         }
 
         [Theory]
-        [InlineData(SupportedPayment.Alipay)]
-        [InlineData(SupportedPayment.AlipayZy)]
-        public void Write_off_lookup_of_an_unknown_bill_is_not_taken_as_waiting(SupportedPayment kind)
+        [InlineData(SupportedPayment.Alipay, PayResult.UNKNOWN)]
+        [InlineData(SupportedPayment.AlipayZy, PayResult.UNKNOWN)]
+        [InlineData(SupportedPayment.WechatPayZy, PayResult.FAILED)]
+        public void Write_off_lookup_of_an_unknown_bill_is_not_taken_as_waiting(SupportedPayment kind, PayResult expected)
         {
             object payment;
             IRequest request = MakeModel(ProviderTests.Pay(kind, 12.5m, null), out payment);
             IResponse response;
             var found = ProviderTests.Execute(payment, request.ChangeAsQueryRequest("T001B01NOSUCHBILL", new WriteOffOrder { TenantRealBillNo = "T001B01NOSUCHBILL" }), out response);
-            Assert.Equal(PayResult.UNKNOWN, found.PayResult);
+            Assert.Equal(expected, found.PayResult);
         }
 
         [Fact]

@@ -115,14 +115,15 @@ namespace MellaFen.AuthorizePay.Domain.WeChatPay
             if (rsData.return_code == "SUCCESS")
             {
                 rsData.result_code = Datas["result_code"].ToString();
-                // The error fields are read only on business failure, but trade_state is read in
-                // both cases and throws when it is missing.
+                // The error fields are read only on business failure; trade_state is read only
+                // when it is present.
                 if (rsData.result_code != "SUCCESS")
                 {
                     rsData.err_code = Datas["err_code"].ToString();
                     rsData.err_code_des = Datas["err_code_des"].ToString();
                 }
-                rsData.trade_state = Datas["trade_state"].ToString();
+                if (Datas.ContainsKey("trade_state"))
+                    rsData.trade_state = Datas["trade_state"].ToString();
 
                 // transaction_id and coupon_fee are read only for a paid order with a successful
                 // result.
@@ -135,8 +136,10 @@ namespace MellaFen.AuthorizePay.Domain.WeChatPay
                         rsData.coupon_fee = Convert.ToDecimal(Math.Round(decimal.Parse(Datas["coupon_fee"].ToString()), 2) / new decimal(100)).ToString();
                 }
                 // total_fee stays in fen as an int, unlike coupon_fee, which is converted to yuan.
-                rsData.total_fee = Convert.ToInt32(Datas["total_fee"]);
-                rsData.time_end = Datas["time_end"].ToString();
+                if (Datas.ContainsKey("total_fee"))
+                    rsData.total_fee = Convert.ToInt32(Datas["total_fee"]);
+                if (Datas.ContainsKey("time_end"))
+                    rsData.time_end = Datas["time_end"].ToString();
             }
 
             return rsData;
