@@ -105,8 +105,8 @@ namespace MellaFen.AuthorizePay.Domain.WeChatPay
         /// <returns></returns>
         public IRequest ChangeAsRefundRequest()
         {
-            // This mapping goes back to a payment request even though the method name says refund.
-            return AutoMapping.ChangeAs<WeChatPayZyRefundRequest, WeChatPayZyRequest>(this);
+            // A refund request is already the refund request.
+            return this;
         }
 
         /// <summary>
