@@ -159,7 +159,7 @@ namespace MellaFen.AuthorizePay.Domain.WeChatPay
             var sappid = param["appid"].ToString();
             var smch_id = param["mch_id"].ToString();
             var sout_trade_no = param["out_trade_no"] == null ? "" : param["out_trade_no"].ToString();
-            var ssub_mch_id = param["sub_mch_id"].ToString();
+            var ssub_mch_id = param["sub_mch_id"] == null ? null : param["sub_mch_id"].ToString();
             cancelodj.key = senrequest.key;
             cancelodj.appid = sappid;
             cancelodj.mch_id = smch_id;
@@ -204,7 +204,7 @@ namespace MellaFen.AuthorizePay.Domain.WeChatPay
             var sappid = param["appid"].ToString();
             var smch_id = param["mch_id"].ToString();
             var sout_trade_no = param["out_trade_no"] == null ? "" : param["out_trade_no"].ToString();
-            var ssub_mch_id = param["sub_mch_id"].ToString();
+            var ssub_mch_id = param["sub_mch_id"] == null ? null : param["sub_mch_id"].ToString();
             query.key = senrequest.key;
             query.appid = sappid;
             query.mch_id = smch_id;
