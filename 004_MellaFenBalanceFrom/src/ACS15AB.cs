@@ -34,6 +34,8 @@ namespace MellaFen.BalanceFrom
 
             this.isbusy = false;
 
+            this.getvalue = string.Empty;
+
             bool ret;
             decimal decValues = 0m;
             string msg = string.Empty;
@@ -41,14 +43,14 @@ namespace MellaFen.BalanceFrom
             DateTime dates = DateTime.Now;
 
             Byte[] fkSendData = new byte[] { (byte)'P' };
-            this._portCom.Write(fkSendData, 0, fkSendData.Length);
-
-            System.Threading.Thread.Sleep(Response_Time);
-
             this._portCom.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(_portCom_DataReceived);
 
             try
             {
+                this._portCom.Write(fkSendData, 0, fkSendData.Length);
+
+                System.Threading.Thread.Sleep(Response_Time);
+
                 DateTime start = DateTime.Now;
                 // Busy-waits on isgetdate. DataReceived is raised on a secondary thread, which
                 // sets the flag.
@@ -78,10 +80,10 @@ namespace MellaFen.BalanceFrom
 
         void _portCom_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
-            // After one unusable chunk, isbusy ignores further data until the next GetBalanceInfo
+            // After a reply is parsed, isbusy ignores further data until the next GetBalanceInfo
             // resets it.
             if (this.isbusy) return;
-            this.getvalue = this._portCom.ReadExisting();
+            this.getvalue += this._portCom.ReadExisting();
 
             Byte[] LF = new byte[] { 0x0A, 0x0D };//"\n\r"
             // Looks for the two-character separator "\n\r". The five characters after it are the
@@ -105,10 +107,11 @@ namespace MellaFen.BalanceFrom
                 // "01250" parses to 1250 and is stored as 1.250.
                 this.decValues /= 1000;
                 this.isgetdate = true;
+                this.isbusy = true;
             }
             else
             {
-                this.isbusy = true;//超时，未取到数据！
+                //超时，未取到数据！
                 this.retmsgs = "超时,未取到数据！";
             }
         }
