@@ -78,9 +78,10 @@ namespace MellaFen.BalanceFrom
 
             //////.指示数据正常！
             Byte[] LF = new byte[] { 0x0A, 0x0D };//"\n\r"
-            // A chunk needs at least 22 characters and a "\n\r" separator. Shorter chunks end the
-            // read with the timeout message.
-            if (this.getvalue.Length >= 22 && this.getvalue.IndexOf(System.Text.Encoding.ASCII.GetString(LF)) >= 0)
+            // A chunk needs at least 22 characters and a "\n\r" separator followed by five characters.
+            // Other chunks end the read with the timeout message.
+            if (this.getvalue.Length >= 22 && this.getvalue.IndexOf(System.Text.Encoding.ASCII.GetString(LF)) >= 0
+                && this.getvalue.IndexOf(System.Text.Encoding.ASCII.GetString(LF)) + 7 <= this.getvalue.Length)
             {
                 // Five characters after the separator are taken. Trim removes padding before
                 // parsing.
