@@ -41,13 +41,13 @@ namespace MellaFen.BalanceFrom
             string msg = string.Empty;
             DateTime dates = DateTime.Now;
 
+            // The handler is attached before the request is written.
+            this._portCom.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(_portCom_DataReceived);
+
             Byte[] fkSendData = new byte[] { (byte)'P' };
             this._portCom.Write(fkSendData, 0, fkSendData.Length);
 
             System.Threading.Thread.Sleep(Response_Time);
-
-            // The handler is attached after the request and the sleep.
-            this._portCom.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(_portCom_DataReceived);
 
            
             try
@@ -88,7 +88,7 @@ namespace MellaFen.BalanceFrom
             Byte[] LF = new byte[] { 0x0A, 0x0D };//"\n\r"
             // The chunk must be at least 7 characters and contain the separator "\n\r". Otherwise
             // the read ends with the timeout message.
-            if (this.getvalue.Length >= 7 && this.getvalue.IndexOf(System.Text.Encoding.ASCII.GetString(LF)) >= 0 && this.getvalue.IndexOf(System.Text.Encoding.ASCII.GetString(LF)) <= (this.getvalue.Length -3))
+            if (this.getvalue.Length >= 7 && this.getvalue.IndexOf(System.Text.Encoding.ASCII.GetString(LF)) >= 0 && this.getvalue.IndexOf(System.Text.Encoding.ASCII.GetString(LF)) <= (this.getvalue.Length -7))
             {
                 // The five characters after the separator hold the weight.
                 this.getvalue = this.getvalue.Substring(this.getvalue.IndexOf(System.Text.Encoding.ASCII.GetString(LF)) + 2, 5);
