@@ -50,7 +50,6 @@ namespace MellaFen.BalanceFrom
                 msg = "PARSE FAILED";
                 ret = false;
             }
-            ret = true;
             return new Balance
             {
                 Net = decValues,
