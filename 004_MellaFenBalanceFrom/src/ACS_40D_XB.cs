@@ -45,7 +45,6 @@ namespace MellaFen.BalanceFrom
                 msg = "PARSE FAILED";
                 ret = false;
             }
-            ret = true;
             return new Balance
             {
                 Net = decValues,
