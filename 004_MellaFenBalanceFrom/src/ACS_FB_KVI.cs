@@ -29,7 +29,7 @@ namespace MellaFen.BalanceFrom
         /// <returns></returns>
         public override Balance GetBalanceInfo()
         {
-            bool success;
+            bool success = true;
             decimal values = 0;
             string Msg = string.Empty;
             byte[] outbyte = new byte[] { 0x05, 0x11 };
@@ -66,10 +66,6 @@ namespace MellaFen.BalanceFrom
                 {
                     Msg = "未取到数据";
                     success = false;
-                }
-                else
-                {
-                    success = true;
                 }
                 return new Balance { IsSuccess = success, Net = values, Msg = Msg, NetStr = tempStr };
             }
