@@ -45,16 +45,17 @@ namespace MellaFen.BalanceFrom
             try
             {
                 // The serial port is closed, and the library is initialised and disposed on every
-                // read. IsSuccess is true whenever no exception is thrown, even if the scale did
-                // not initialise; in that case Net is 0.
+                // read. IsSuccess is true only when the scale initialised and a weight was read;
+                // otherwise Net is 0.
                 _portCom.Close();
                 Init();
+                issuccess = false;
                 if (scal != null && scal.IsInit)
                 {
                     tempVal = scal.GetCurrentWeight();
+                    issuccess = true;
                 }
                 Dispos();
-                issuccess = true;
             }
             catch (Exception exp)
             {
