@@ -22,6 +22,7 @@ namespace MellaFen.BalanceFrom
             System.Threading.Thread.Sleep(Response_Time);
             // The handler appends to _getvalue. The loop below waits up to five 1200 ms intervals
             // for at least eight characters.
+            _portCom.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(DataReceivedHandler);
             _portCom.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(DataReceivedHandler);
             //等待数据 
             for (int i = 0; i < 5; i++)
