@@ -147,10 +147,16 @@ namespace MellaFen.BalanceFrom
                 if (WorkingSocket != null && WorkingSocket.Connected)
                 {
                     WorkingSocket.Send(System.Text.Encoding.Default.GetBytes(mensaje));
-                    // Waits in 1 ms steps until the first bytes arrive. Then only the bytes
+                    // Waits in 1 ms steps until the first bytes arrive or the wait runs out. Then only the bytes
                     // available at that moment are taken in one Receive.
+                    Stopwatch waitWatch = Stopwatch.StartNew();
                     while (WorkingSocket.Available == 0)
                     {
+                        if (waitWatch.ElapsedMilliseconds > 5000)
+                        {
+                            result = "连接失败";
+                            return 241;
+                        }
                         Thread.Sleep(1);
                     }
                     byte[] Buffer = new byte[WorkingSocket.Available];
