@@ -28,8 +28,8 @@ namespace MellaFen.BalanceFrom
             Thread.Sleep(Response_Time);
 
             _portCom.Write(inbuff, 0, 1);//读重量
-            // Only the bytes already buffered right after the write are read. The Response_Time
-            // wait happens before the request, not after it.
+            // Only the bytes buffered once the Response_Time wait after the write has passed are read.
+            Thread.Sleep(Response_Time);
             int n = _portCom.BytesToRead;
             byte[] buf = new byte[n];
             _portCom.Read(buf, 0, n);

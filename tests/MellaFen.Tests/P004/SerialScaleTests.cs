@@ -70,12 +70,11 @@ namespace MellaFen.Tests.P004
         }
 
         [Fact]
-        public void DIBALG100ReadsTheAnswerToThePreviousRequest()
+        public void DIBALG100ReadsTheAnswerToItsRequest()
         {
             using (var pair = new ScalePair().Play("DIBALG100", "1.25"))
             {
                 BalanceBaseNew scale = pair.Open("DIBALG100");
-                Assert.Equal("超时,未取到数据！", scale.GetBalanceInfo().Msg);
                 Assert.Equal(1.25m, scale.GetBalanceInfo().Net);
             }
         }
