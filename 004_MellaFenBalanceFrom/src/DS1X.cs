@@ -29,8 +29,9 @@ namespace MellaFen.BalanceFrom
             Thread.Sleep(Response_Time);
             tempStr = _portCom.ReadExisting();
             byte[] startFlag = new byte[] { 0x01, 0x02 };
-            // Needs more than ten characters and the two-byte start marker somewhere in the text.
-            if (tempStr.Length > 10 && tempStr.IndexOf(Encoding.ASCII.GetString(startFlag)) >= 0)
+            // Needs more than ten characters and the two-byte start marker with at least ten characters from it.
+            if (tempStr.Length > 10 && tempStr.IndexOf(Encoding.ASCII.GetString(startFlag)) >= 0
+                && tempStr.Length - tempStr.IndexOf(Encoding.ASCII.GetString(startFlag)) >= 10)
             {
                 // Takes seven characters starting three past the marker. A marker at index 0 gives
                 // characters 3 to 9. If the first of them is "1", this is reported as overflow.
