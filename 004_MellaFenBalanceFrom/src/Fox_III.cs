@@ -31,14 +31,13 @@ namespace MellaFen.BalanceFrom
             System.Threading.Thread.Sleep(Response_Time);
             infohex = _portCom.ReadExisting();
             byte[] HexArray ={ 0x02, 0x20 };
-            // The reply must contain the 02 20 header, with at least 7 characters starting from
+            // The reply must contain the 02 20 header, with at least 8 characters starting from
             // it.
             int sheadIndex = infohex.IndexOf(System.Text.Encoding.ASCII.GetString(HexArray));
-            if (infohex.Length >= 7 && sheadIndex >= 0 && (sheadIndex + 7) <= infohex.Length)
+            if (infohex.Length >= 7 && sheadIndex >= 0 && (sheadIndex + 8) <= infohex.Length)
             {
-                // The six weight characters are taken from offset 2 of the whole reply. This
-                // assumes the header is at the start of the reply.
-                infohex = infohex.Substring(2, 6);
+                // The six weight characters are taken from offset 2 after the found header.
+                infohex = infohex.Substring(sheadIndex + 2, 6);
                 if (!decimal.TryParse(infohex, out netValue))
                 {
                     msg = "未知数据！" + infohex;
