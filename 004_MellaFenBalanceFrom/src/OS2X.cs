@@ -7,7 +7,7 @@ using System.Media;
 namespace MellaFen.BalanceFrom
 {
     /// <summary>
-    /// Same polling and commands as OS2CX, but each known state letter returns straight away.
+    /// Same polling and commands as OS2CX, but F and U return straight away, and S does when its weight parses.
     /// </summary>
     public class OS2X : BalanceBaseNew
     {
@@ -42,8 +42,8 @@ namespace MellaFen.BalanceFrom
                 hexValue = hexValue.Substring(2, 8);
                 bool b1 =  decimal.TryParse(hexValue.Substring(2), out netValue);
                 string s1 = hexValue.Substring(0, 1);
-                // F, S and U each return here, before the parse check below. F adds an overflow
-                // message, and only S sets IsWD.
+                // F and U return here, before the parse check below; S returns here only when the
+                // weight parses. F adds an overflow message, and only S sets IsWD.
                 if (s1 == "F")
                 {
                    
@@ -59,7 +59,7 @@ namespace MellaFen.BalanceFrom
                     
                 }
 
-                if (s1 == "S")
+                if (s1 == "S" && b1)
                 {
                     return new Balance
                     {
@@ -81,7 +81,7 @@ namespace MellaFen.BalanceFrom
                         IsWD = false,
                     };
                 }
-                // Reached only for other state letters. It fails when the weight does not parse;
+                // Reached for other state letters, or S with an unparsed weight. It fails when the weight does not parse;
                 // otherwise it succeeds with IsWD true.
                 if (!b1)
                 {
