@@ -23,7 +23,11 @@ namespace MellaFen.BalanceFrom
             {
                 System.Threading.Thread.Sleep(Response_Time);
                 // Each pass waits Response_Time and reads into the same 13-byte buffer.
-                _portCom.Read(buffer, 0, 13);
+                int read = 0;
+                while (read < 13)
+                {
+                    read += _portCom.Read(buffer, read, 13 - read);
+                }
 
                 string str = System.Text.Encoding.Default.GetString(buffer);
                 try
