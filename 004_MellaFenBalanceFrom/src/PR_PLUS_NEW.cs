@@ -21,9 +21,9 @@ namespace MellaFen.BalanceFrom
             {
                 // Takes the first five characters, trims them and puts a point before the last
                 // three digits. For example, "  500" trims to "500", becomes ".500" and reads as
-                // 0.5.
+                // 0.5; "   50" is padded to "050" and reads as 0.05.
                 str = str.Substring(0, 5);
-                str = str.Trim();
+                str = str.Trim().PadLeft(3, '0');
                 str = str.Insert(str.Length - 3, ".");
                 if (decimal.TryParse(str, out netValue))
                 {

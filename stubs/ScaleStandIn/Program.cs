@@ -149,7 +149,7 @@ class Program
             case "PB_615C": return "\x02" + St("S", "U") + " " + (Under ? "-" : " ") + Abs("00.000") + "kg\r";
             case "PR_PLUS": return (N("0.000").PadLeft(6) + "kg " + tare.ToString("0.000", Inv).PadLeft(6) + "kg").PadRight(23) + "\n\r";
             case "PR_PLUSOLD": return (Grams.ToString(Inv).PadLeft(6) + "g").PadRight(20) + "\n\r";
-            case "PR_PLUS_NEW": return (Grams < 0 ? "-" + (-Grams).ToString("0000", Inv) : Grams.ToString("00000", Inv)) + "\r\n";
+            case "PR_PLUS_NEW": return (Grams < 0 ? "-" + (-Grams).ToString("0000", Inv) : Grams.ToString(Inv).PadLeft(5)) + "\r\n";
         }
         return null;
     }

@@ -44,6 +44,15 @@ namespace MellaFen.Tests.P004
         }
 
         [Fact]
+        public void PR_PLUS_NEWReadsALightWeightSentWithLeadingSpaces()
+        {
+            using (var pair = new ScalePair().Play("PR_PLUS_NEW", "0.05"))
+            {
+                Assert.Equal(0.05m, pair.Open("PR_PLUS_NEW").GetBalanceInfo().Net);
+            }
+        }
+
+        [Fact]
         public void UnstableWeightIsNotReportedStable()
         {
             using (var pair = new ScalePair().Play("OS2X", "1.25", "0", "0"))
