@@ -260,7 +260,7 @@ namespace MellaFen.BalanceFrom
             try
             {
                 pcbox_reset();
-                return Status.Error;
+                return Status.Success;
             }
             catch (Exception ex)
             {
@@ -273,7 +273,7 @@ namespace MellaFen.BalanceFrom
             try
             {
                 pcbox_tare();
-                return Status.Error;
+                return Status.Success;
             }
             catch (Exception ex)
             {

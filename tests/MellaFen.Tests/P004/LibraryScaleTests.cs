@@ -75,6 +75,7 @@ namespace MellaFen.Tests.P004
         [InlineData("TLDFreshway")]
         [InlineData("LFBalance")]
         [InlineData("SISSZKYT_ACS")]
+        [InlineData("RONGTA")]
         [InlineData("BizerXC100Scale")]
         public void TareAndZeroActThroughTheLibrary(string model)
         {
