@@ -245,7 +245,7 @@ namespace MellaFen.Client.CloudCYUpdate
             Myrq.Method = "GET";
             HttpWebResponse myrp = (HttpWebResponse)Myrq.GetResponse();
             long totalBytes = myrp.ContentLength;
-            Prog.Maximum = (int)totalBytes;
+            if (totalBytes >= 0) Prog.Maximum = (int)totalBytes;
             Stream st = myrp.GetResponseStream();
             Stream so = new FileStream(tempFileName, FileMode.OpenOrCreate, FileAccess.Write);
             long totalDownloadedByte = 0;

@@ -18,8 +18,10 @@ namespace MellaFen.Tests.P005
         private static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         private const string Updater = "MellaFen.Client.CloudCYUpdate.exe";
 
-        [Fact]
-        public void Update_replaces_the_folders_files_from_the_served_zip_after_a_backup_and_starts_the_client()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]  // served in chunks, with no length
+        public void Update_replaces_the_folders_files_from_the_served_zip_after_a_backup_and_starts_the_client(bool chunked)
         {
             string dir = NewClientFolder();
             File.WriteAllText(Path.Combine(dir, "version.txt"), "old");
@@ -41,7 +43,10 @@ namespace MellaFen.Tests.P005
             new Thread(() =>
             {
                 HttpListenerContext context = server.GetContext();
-                context.Response.ContentLength64 = package.Length;
+                if (chunked)
+                    context.Response.SendChunked = true;
+                else
+                    context.Response.ContentLength64 = package.Length;
                 context.Response.OutputStream.Write(package, 0, package.Length);
                 context.Response.Close();
             }) { IsBackground = true }.Start();
