@@ -85,9 +85,9 @@ namespace MellaFen.Client.Model
                 }
             }
 
-            // For return lines with a negative amount, the commission sign is flipped. Under "R"
-            // this also flips an already negative product.
-            if (apiSaleFlow.Amount < 0)
+            // For return lines with a negative amount, the commission sign is flipped. A commission
+            // that is already negative is left as it is.
+            if (apiSaleFlow.Amount < 0 && apiSaleFlow.SalesmanAmt > 0)
             {
                 apiSaleFlow.SalesmanAmt = apiSaleFlow.SalesmanAmt * -1;
             }
