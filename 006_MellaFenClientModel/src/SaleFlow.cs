@@ -88,9 +88,9 @@ namespace MellaFen.Client.Model
                     {
                         // For measure flag "Z", the flat add price is spread over the quantity and
                         // the per-quantity price is scaled by it. With a flat 6, a per-quantity 2
-                        // and SaleQty 3, the result is 6/3 + 2*3 = 8. A zero SaleQty throws
-                        // DivideByZeroException here.
-                        if (MeasureFlag == "Z") itemTasterAddPrice = itemTasterAddQtyPrice == 0 ? itemTasterAddPrice / SaleQty : itemTasterAddPrice / SaleQty + itemTasterAddQtyPrice * SaleQty;
+                        // and SaleQty 3, the result is 6/3 + 2*3 = 8. A zero SaleQty keeps the
+                        // flat add price unspread.
+                        if (MeasureFlag == "Z") itemTasterAddPrice = SaleQty == 0 ? itemTasterAddPrice : itemTasterAddQtyPrice == 0 ? itemTasterAddPrice / SaleQty : itemTasterAddPrice / SaleQty + itemTasterAddQtyPrice * SaleQty;
                         else if (itemTasterAddQtyPrice != 0) itemTasterAddPrice += itemTasterAddQtyPrice;
                         AddPrice = itemTasterAddPrice;
                     }

@@ -101,6 +101,9 @@ namespace MellaFen.Tests.P006
             Assert.Equal(8m, line.ItemTastePrice);
             line.MeasureFlag = "F";
             Assert.Equal(8m, line.ItemTastePrice);
+            line.MeasureFlag = "Z";
+            line.SaleQty = 0;
+            Assert.Equal(6m, line.ItemTastePrice);
         }
 
         [Fact]
