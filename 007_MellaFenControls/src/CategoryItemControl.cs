@@ -203,7 +203,7 @@ namespace MellaFen.Controls {
                 format.Alignment = StringAlignment.Center;
                 format.LineAlignment = StringAlignment.Center;
 
-                RectangleF clientRect = g.ClipBounds;
+                RectangleF clientRect = this.ClientRectangle;
 
                 SolidBrush sbrush = new SolidBrush(this.ForeColor);
                 if (Checked) {
