@@ -107,20 +107,20 @@ namespace MellaFen.Controls
         }
 
         /// <summary>
-        /// Layout is computed from the clip rectangle, not the whole client area, so a partial
-        /// repaint centres on the repainted region.
+        /// Layout is computed from the whole client area, not the clip rectangle, so a partial
+        /// repaint keeps the same centring.
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             base.OnPaintBackground(e);
             Graphics g = e.Graphics;
-            Rectangle r = e.ClipRectangle;
+            Rectangle r = this.ClientRectangle;
 
             g.SmoothingMode = SmoothingMode.HighQuality;
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
-            // The clip is split into 14 px side strips and a middle band, and only the band is
-            // filled. A 300 px clip gives a band 272 px wide starting 14 px in.
+            // The client area is split into 14 px side strips and a middle band, and only the band is
+            // filled. A 300 px client area gives a band 272 px wide starting 14 px in.
             Rectangle r1 = new Rectangle(r.Left, r.Top, 14, r.Height);
             Rectangle r2 = new Rectangle(r.Left + 14, r.Top, r.Width - 28, r.Height);
             Rectangle r3 = new Rectangle(r.Width - 14, r.Top, 14, r.Height);
@@ -135,8 +135,8 @@ namespace MellaFen.Controls
                 RectangleF imgRect = new RectangleF(r2.X + (r2.Width - tempImg.Width) / 2, r2.Y + (r2.Height - tempImg.Height) / 2, tempImg.Width, tempImg.Height);
                 g.DrawImage(tempImg, imgRect);
                 String str = "";
-                // Clips wider than 1024 px get the scanner-only prompt.
-                if (e.ClipRectangle.Width > 1024)
+                // Panels wider than 1024 px get the scanner-only prompt.
+                if (r.Width > 1024)
                     str = "请使用扫码枪扫描商品条形码";
                 else
                 {
