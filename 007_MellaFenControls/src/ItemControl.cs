@@ -47,6 +47,7 @@ namespace MellaFen.Controls
         private decimal costPrice = 9999.00M;
         private string currencySymbol = "￥";
         private string imagePath = string.Empty;
+        private volatile int imageLoadVersion;
 
         private Color focusBorderColor = Color.FromArgb(108, 139, 211);
         ControlState controlState = ControlState.Normal;
@@ -177,6 +178,7 @@ namespace MellaFen.Controls
             get { return imagePath; }
             set
             {
+                int version = ++imageLoadVersion;
                 if (string.IsNullOrEmpty(value))
                 {
                     _img = SkinObjectHelper.SkinImage(this, Properties.Resources.ResourceManager, f => f._img) ?? Properties.Resources.NoPicture;
@@ -206,7 +208,8 @@ namespace MellaFen.Controls
                                 // After a load, the getter returns this bare file name rather than
                                 // the value that was set. Until the task runs, it returns the
                                 // previous value.
-                                imagePath = iName;
+                                if (version == imageLoadVersion)
+                                    imagePath = iName;
                             }
                             catch
                             {
@@ -218,6 +221,8 @@ namespace MellaFen.Controls
                     task.ContinueWith((tsk) =>
                         {
                             // If the task threw, img stayed null and the tile shows NoPicture.
+                            if (version != imageLoadVersion)
+                                return;
                             _img = tsk.Result ?? Properties.Resources.NoPicture;
 
                             // The continuation may run off the UI thread, so Invalidate is
