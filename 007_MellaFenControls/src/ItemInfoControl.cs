@@ -42,8 +42,9 @@ namespace MellaFen.Controls
             this.lblDiscountPrice.Text = "会员价:" + this.CurrencySymbol + this.VipPrice.ToString(this.FormatMoney);
             this.lblItemPrice.Text = "单价:" + this.CurrencySymbol + this.SalePrice.ToString(this.FormatMoney);
 
-            // The picture is replaced only when the file exists. Otherwise the current background
-            // stays: the placeholder on load, or the previous item's picture on a later refresh.
+            // The picture is replaced only when the file exists. Otherwise the placeholder
+            // is shown.
+            this.pbItemPic.BackgroundImage = Resources.暂无图片;
             if (!string.IsNullOrWhiteSpace(this.ImagePath))
             {
                 string iPath = this.ImagePath.ToString();
