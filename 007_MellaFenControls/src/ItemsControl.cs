@@ -290,7 +290,7 @@ namespace MellaFen.Controls
 
                 // Tiles are taken from the pool by position, so the panel holds a prefix of
                 // ItemControls and tile i shows data[i]. At most one page is filled.
-                for (int i = 0; i < ItemCount && i < PageItemCount; i++)
+                for (int i = 0; i < ItemCount && i < ItemControls.Count; i++)
                 {
                     ItemControl item = ItemControls[i];
                     item.ItemId = data[i].ItemId;
@@ -443,10 +443,11 @@ namespace MellaFen.Controls
             // still points at the last shown page.
             index += PageItemCount;
             //下一页之前记录项序号，最终执行是否成功
-            Source = OnSearch(categoryId, ref index, PageItemCount, out isMultiple, out count);
+            var result = OnSearch(categoryId, ref index, PageItemCount, out isMultiple, out count);
             Total = count;
-            if (Source.Any())
+            if (result.Any())
             {
+                Source = result;
                 pageIndex++;
             }
             else
@@ -676,8 +677,9 @@ namespace MellaFen.Controls
             }
 
             var pnl = this.plItems;
-            int parentWidth = this.Parent.Width;
+            int parentWidth = this.Parent?.Width ?? 0;
             int colCount = (pnl.Width) / (ItemWidth + itemMarginLeft);
+            if (colCount < 1) colCount = 1;
             int itemWidth = ItemWidth + itemMarginLeft;
             int itemIndex = pnl.Width % itemWidth / itemWidth;
             if (itemIndex < 0.5 && itemIndex != 0)

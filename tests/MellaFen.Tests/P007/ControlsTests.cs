@@ -62,6 +62,22 @@ namespace MellaFen.Tests.P007
         }
 
         [Fact]
+        public void ItemsControl_keeps_its_page_when_the_next_one_comes_back_empty()
+        {
+            var items = new ItemsControl();
+            items.OnSearch = (long categoryId, ref int index, int pageCount, out bool isMultiple, out int count) =>
+            {
+                isMultiple = false;
+                count = 1;
+                return Enumerable.Range(1, index == 0 ? 1 : 0).Select(i => new ItemData { ItemId = i }).ToList();
+            };
+            new Form().Controls.Add(items);
+            items.CategroyId = 1;
+            Raise(Field<EvmetorButton>(items, "picRight"), "OnClick", EventArgs.Empty);
+            Assert.Single(items.Source);
+        }
+
+        [Fact]
         public void Category_click_raises_its_event_and_checks_only_its_own_tab()
         {
             var panel = new FlowLayoutPanel();
