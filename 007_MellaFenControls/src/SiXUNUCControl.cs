@@ -16,6 +16,7 @@ namespace MellaFen.Controls
             this.txtInner.Enter += TxtInner_Enter;
             this.txtInner.Leave += TxtInner_Leave;
             this.txtInner.TextChanged += TxtInner_TextChanged;
+            this.txtInner.LostFocus += TxtInner_TextChanged;
 
             this.panelInner.BorderColor = this.BorderColor;//初始化面板的边框颜色
             this.panelInner.Paint += PanelInner_Paint;
@@ -461,11 +462,12 @@ namespace MellaFen.Controls
         /// </summary>
         private void TxtInner_TextChanged(object sender, EventArgs e)
         {
-            // In number mode the text is rewritten on every change. Empty text stays empty unless
+            // In number mode the text is rewritten when it changes while the box is unfocused, and
+            // when the box loses focus. Empty text stays empty unless
             // Required, in which case it becomes zero in NumberFormat. Text that parses with the
             // current culture is reformatted ("3.456" with F2 gives "3.46"). Anything else becomes
             // zero.
-            if (IsNumber)
+            if (IsNumber && !txtInner.Focused)
             {
                 if (string.IsNullOrEmpty(txtInner.Text))
                 {
@@ -550,6 +552,8 @@ namespace MellaFen.Controls
                 Point pRight = new Point(btnSelect.Location.X - 1, this.Height);
                 var panelGrphics = panelInner.CreateGraphics();
                 panelGrphics.DrawLine(p, pLeft, pRight);
+                panelGrphics.Dispose();
+                p.Dispose();
             }
         }
         #region 自动生成部分
