@@ -291,10 +291,12 @@ namespace EVMETOR.ElectronicScale
         /// <param name="statusText"></param>
         public DataColumnParm(string columnName, string headText, int width, AlignmentMethod direction, bool isStatus, string statusText)
         {
-            // Only name, header and the status pair are stored. Width stays 100, visible true and
+            // Name, header, width, alignment and the status pair are stored. Visible stays true and
             // read-only false from the initializers.
             this._columnName = columnName;
             this._headText = headText;
+            this._width = width;
+            this._direction = direction;
             this._isStatus = isStatus;
             this._statusText = statusText;
         }
