@@ -41,7 +41,7 @@ namespace MellaFen.ElectronicScaleFrom
         /// <returns></returns>
         public DataTable GetData(string strSql, SQLiteParameter[] cmdParams)
         {
-            SQLiteConnection conn = GetConn();
+            using (SQLiteConnection conn = GetConn())
             using (SQLiteCommand cmd = new SQLiteCommand(strSql, conn))
             {
                 try
@@ -72,7 +72,7 @@ namespace MellaFen.ElectronicScaleFrom
         /// <returns></returns>
         public int ExecuteSql(string strSql, SQLiteParameter[] parameters)
         {
-            SQLiteConnection connection = GetConn();
+            using (SQLiteConnection connection = GetConn())
             using (SQLiteCommand cmd = new SQLiteCommand(strSql, connection))
             {
                 try
@@ -167,6 +167,7 @@ namespace MellaFen.ElectronicScaleFrom
             // with its original stack. Statements inside action that use this helper's other
             // methods open their own connection and are not part of this transaction.
             using (SQLiteTransaction tran = BeginSQLTrans())
+            using (SQLiteConnection tranConn = tran.Connection)
             {
 
                 try
@@ -196,7 +197,7 @@ namespace MellaFen.ElectronicScaleFrom
         /// <returns></returns>
         public object GetSingle(string strSql, SQLiteParameter[] cmdParams)
         {
-            SQLiteConnection connection = GetConn();
+            using (SQLiteConnection connection = GetConn())
             using (SQLiteCommand cmd = new SQLiteCommand(strSql, connection))
             {
                 try
