@@ -51,7 +51,7 @@ namespace MellaFen.WebApi.Client.Common.Models.WeChatMall
 		/// <summary>
 		/// 适用范围：null经典版优惠卷，1010022:促销活动-促销券，1010020:商品类，1010019:分类类，1010021:品牌/厂家
 		/// </summary>
-		public byte? RefType { get; set; }//是	适用范围：null经典版优惠卷，1010022:促销活动-促销券，1010020:商品类，1010019:分类类，1010021:品牌/厂家
+		public int? RefType { get; set; }//是	适用范围：null经典版优惠卷，1010022:促销活动-促销券，1010020:商品类，1010019:分类类，1010021:品牌/厂家
 
 		/// <summary>
 		/// Both RefType and RefId are nullable, so null means no scope restriction for classic
