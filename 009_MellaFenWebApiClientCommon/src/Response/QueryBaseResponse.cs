@@ -8,14 +8,14 @@ namespace MellaFen.WebApi.Client.Common.Response
     public class QueryBaseResponse<T> : ApiResponse
     {
         /// <summary>
-        /// These three have no setter, so only a constructor of this type could assign them. Only
-        /// PagingData can be set from outside.
+        /// These three can be set from outside, like
+        /// PagingData.
         /// </summary>
-        public int TotalItems { get; }
+        public int TotalItems { get; set; }
 
-        public bool HasPreviousPage { get; }
+        public bool HasPreviousPage { get; set; }
 
-        public bool HasNextPage { get; }
+        public bool HasNextPage { get; set; }
 
         /// <summary>
         /// Items on the current page.

@@ -1,10 +1,12 @@
 using System.Collections.Generic;
 using MellaFen.WebApi.Client.Common.Assistant;
 using MellaFen.WebApi.Client.Common.Models;
+using MellaFen.WebApi.Client.Common.Models.WeChatMall;
 using MellaFen.WebApi.Client.Common.Request;
 using MellaFen.WebApi.Client.Common.Request.MicroMember;
 using MellaFen.WebApi.Client.Common.Response.MicroMember;
 using MellaFen.WebApi.Client.Common.Response.TDTool;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace MellaFen.Tests.P009
@@ -81,6 +83,15 @@ namespace MellaFen.Tests.P009
             Assert.IsType<CouponPutIn>(coupon);
             Assert.Equal(3, coupon.GiftVoucherId);
             Assert.Equal(5m, coupon.Value);
+        }
+
+        [Fact]
+        public void A_paged_reply_of_coupons_keeps_its_totals_and_each_coupons_scope()
+        {
+            var page = JsonConvert.DeserializeObject<WebApi.Client.Common.Response.QueryBaseResponse<CouponCanUse>>("{\"TotalItems\":25,\"HasNextPage\":true,\"PagingData\":[{\"RefType\":1010022}]}");
+            Assert.Equal(25, page.TotalItems);
+            Assert.True(page.HasNextPage);
+            Assert.Equal(1010022, page.PagingData[0].RefType);
         }
 
         [Fact]
