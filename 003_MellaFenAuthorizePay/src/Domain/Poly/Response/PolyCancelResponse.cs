@@ -56,7 +56,7 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
             foreach (var key in data.Keys)
             {
                 string kval = "";
-                if (typeof(string) == data[key].GetType())
+                if (data[key] != null && typeof(string) == data[key].GetType())
                 {
                     kval = data[key].ToString();
                 }

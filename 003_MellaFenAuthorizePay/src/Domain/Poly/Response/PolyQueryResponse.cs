@@ -101,9 +101,9 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
             foreach (string item in d.Keys)
             {
                 string val = "";
-                // Non-string values are re-serialized to JSON text before signing. A null value
-                // throws.
-                if (typeof(string) == d[item].GetType())
+                // Non-string values, JSON null included, are re-serialized to JSON text before
+                // signing.
+                if (d[item] != null && typeof(string) == d[item].GetType())
                 {
                     val = d[item].ToString();
                 }
