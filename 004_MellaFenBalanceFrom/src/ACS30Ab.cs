@@ -33,6 +33,8 @@ namespace MellaFen.BalanceFrom
 
             this.isbusy = false;
 
+            this.getvalue = string.Empty;
+
             bool ret;
             decimal decValues = 0m;
             string msg = string.Empty;
@@ -71,15 +73,15 @@ namespace MellaFen.BalanceFrom
 
         void _portCom_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
-            // Once set, isbusy drops all later chunks until the next GetBalanceInfo.
+            // Once a reading is parsed, isbusy drops all later chunks until the next GetBalanceInfo.
             if (this.isbusy) return;
-            this.getvalue = this._portCom.ReadExisting();
+            this.getvalue += this._portCom.ReadExisting();
 
 
             //////.指示数据正常！
             Byte[] LF = new byte[] { 0x0A, 0x0D };//"\n\r"
-            // A chunk needs at least 22 characters and a "\n\r" separator followed by five characters.
-            // Other chunks end the read with the timeout message.
+            // The text gathered needs at least 22 characters and a "\n\r" separator followed by five
+            // characters. Until it has them, the read ends with the timeout message.
             if (this.getvalue.Length >= 22 && this.getvalue.IndexOf(System.Text.Encoding.ASCII.GetString(LF)) >= 0
                 && this.getvalue.IndexOf(System.Text.Encoding.ASCII.GetString(LF)) + 7 <= this.getvalue.Length)
             {
@@ -96,10 +98,11 @@ namespace MellaFen.BalanceFrom
                 // "01250" becomes 1.250.
                 this.decValues /= 1000;
                 this.isgetdate = true;
+                this.isbusy = true;
             }
             else
             {
-                this.isbusy = true;//超时，未取到数据！
+                //超时，未取到数据！
                 this.retmsgs = "超时,未取到数据！";
             }
 

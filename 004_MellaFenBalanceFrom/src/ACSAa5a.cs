@@ -36,6 +36,8 @@ namespace MellaFen.BalanceFrom
 
             this.isbusy = false;
 
+            this.getvalue = string.Empty;
+
             bool ret = false;
             decimal decValues = 0m;
             string msg = string.Empty;
@@ -80,14 +82,14 @@ namespace MellaFen.BalanceFrom
 
         void _portCom_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
-            // Once a chunk has been rejected, later chunks are ignored until GetBalanceInfo resets
+            // Once a reply has been parsed, later chunks are ignored until GetBalanceInfo resets
             // isbusy.
             if (this.isbusy) return;
-            this.getvalue = this._portCom.ReadExisting();
+            this.getvalue += this._portCom.ReadExisting();
 
             Byte[] LF = new byte[] { 0x0A, 0x0D };//"\n\r"
-            // The chunk must be at least 7 characters and contain the separator "\n\r". Otherwise
-            // the read ends with the timeout message.
+            // The text gathered must be at least 7 characters and contain the separator "\n\r".
+            // Until it does, the read ends with the timeout message.
             if (this.getvalue.Length >= 7 && this.getvalue.IndexOf(System.Text.Encoding.ASCII.GetString(LF)) >= 0 && this.getvalue.IndexOf(System.Text.Encoding.ASCII.GetString(LF)) <= (this.getvalue.Length -7))
             {
                 // The five characters after the separator hold the weight.
@@ -101,10 +103,11 @@ namespace MellaFen.BalanceFrom
                 // "01250" becomes 1.250.
                 this.decValues /= 1000;
                 this.isgetdate = true;
+                this.isbusy = true;
             }
             else
             {
-                this.isbusy = true;//超时，未取到数据！
+                //超时，未取到数据！
                 this.retmsgs = "超时,未取到数据！";
             }
 
