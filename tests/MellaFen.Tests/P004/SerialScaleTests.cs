@@ -44,6 +44,15 @@ namespace MellaFen.Tests.P004
         }
 
         [Fact]
+        public void PR_PLUS_NEWReadsALightWeightSentWithLeadingSpaces()
+        {
+            using (var pair = new ScalePair().Play("PR_PLUS_NEW", "0.05"))
+            {
+                Assert.Equal(0.05m, pair.Open("PR_PLUS_NEW").GetBalanceInfo().Net);
+            }
+        }
+
+        [Fact]
         public void UnstableWeightIsNotReportedStable()
         {
             using (var pair = new ScalePair().Play("OS2X", "1.25", "0", "0"))
@@ -70,12 +79,11 @@ namespace MellaFen.Tests.P004
         }
 
         [Fact]
-        public void DIBALG100ReadsTheAnswerToThePreviousRequest()
+        public void DIBALG100ReadsTheAnswerToItsRequest()
         {
             using (var pair = new ScalePair().Play("DIBALG100", "1.25"))
             {
                 BalanceBaseNew scale = pair.Open("DIBALG100");
-                Assert.Equal("超时,未取到数据！", scale.GetBalanceInfo().Msg);
                 Assert.Equal(1.25m, scale.GetBalanceInfo().Net);
             }
         }
