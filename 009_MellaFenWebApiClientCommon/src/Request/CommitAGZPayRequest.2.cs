@@ -1,3 +1,0 @@
-namespace MellaFen.WebApi.Client.Common.Request
-{
-}
