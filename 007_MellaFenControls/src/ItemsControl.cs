@@ -677,7 +677,6 @@ namespace MellaFen.Controls
             }
 
             var pnl = this.plItems;
-            int parentWidth = this.Parent?.Width ?? 0;
             int colCount = (pnl.Width) / (ItemWidth + itemMarginLeft);
             if (colCount < 1) colCount = 1;
             int itemWidth = ItemWidth + itemMarginLeft;
