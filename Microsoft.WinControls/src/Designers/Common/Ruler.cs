@@ -106,7 +106,7 @@ namespace Microsoft.WinControls.Designers.Common
             this.DrawVerticalRule(e);
             Image oldImage = this.Designer.BackgroundImage;
             this.Designer.BackgroundImage = bitMap;
-            if (oldImage != null && oldImage != bitMap)
+            if (oldImage != null)
             {
                 oldImage.Dispose();
             }
