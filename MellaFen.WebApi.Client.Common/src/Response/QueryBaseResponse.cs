@@ -8,8 +8,7 @@ namespace MellaFen.WebApi.Client.Common.Response
     public class QueryBaseResponse<T> : ApiResponse
     {
         /// <summary>
-        /// These three can be set from outside, like
-        /// PagingData.
+        /// These three can be set from outside, like PagingData.
         /// </summary>
         public int TotalItems { get; set; }
 

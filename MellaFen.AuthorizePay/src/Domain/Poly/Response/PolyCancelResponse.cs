@@ -56,7 +56,7 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
             foreach (var key in data.Keys)
             {
                 string kval = "";
-                if (data[key] != null && typeof(string) == data[key].GetType())
+                if (data[key] is string)
                 {
                     kval = data[key].ToString();
                 }

@@ -121,7 +121,7 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
             {
                 string val = "";
                 // Strings are signed as they are, and other values, including JSON null, as compact JSON.
-                if (d[item] != null && typeof(string) == d[item].GetType())
+                if (d[item] is string)
                 {
                     val = d[item].ToString();
                 }

@@ -103,7 +103,7 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
                 string val = "";
                 // Non-string values, JSON null included, are re-serialized to JSON text before
                 // signing.
-                if (d[item] != null && typeof(string) == d[item].GetType())
+                if (d[item] is string)
                 {
                     val = d[item].ToString();
                 }

@@ -92,7 +92,7 @@ namespace MellaFen.AuthorizePay.Domain.Poly.Response
                 string val = "";
                 // String fields are used verbatim, and other JSON values are serialized before
                 // signing.
-                if (d[item] != null && typeof(string) == d[item].GetType())
+                if (d[item] is string)
                 {
                     val = d[item].ToString();
                 }
