@@ -31,6 +31,7 @@ namespace MellaFen.Tests.P001
             Assert.Equal(7, row.BranchId);
             Assert.Equal(4, row.Content.LabelSetupData.ColCount);
             Assert.Empty(dao.Select(new PrintSettingQuery { TenantId = 5, BranchId = 7, LabelType = 0 }).Data);
+            Assert.Equal(2, dao.Select(null).Data.Count);
         }
 
         [Fact]
@@ -58,6 +59,7 @@ namespace MellaFen.Tests.P001
             var read = dao.Select(new PrintSysParmsQuery { TenantId = 1, BranchId = 2, KeyId = "Printer" });
             Assert.Equal("B", Assert.Single(read.Data).KeyValue);
             Assert.Equal(2, dao.Select(new PrintSysParmsQuery { TenantId = 1 }).Data.Count);
+            Assert.Equal(2, dao.Select(null).Data.Count);
         }
     }
 }

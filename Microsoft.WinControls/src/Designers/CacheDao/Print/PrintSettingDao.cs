@@ -200,7 +200,7 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
         private SQLStatementData GetSQL(PrintSettingQuery _settingQuery, DbConnection _conn)
         {
             // 主SQL
-            string sql = string.Format(m_settingSQL, _settingQuery.TenantId);
+            string sql = string.Format(m_settingSQL, _settingQuery?.TenantId);
 
             // where部分.
             SQLFilterData filterData = this.GetFilter(_settingQuery, _conn);

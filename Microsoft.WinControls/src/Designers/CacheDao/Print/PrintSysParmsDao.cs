@@ -191,7 +191,7 @@ namespace Microsoft.WinControls.Designers.CacheDao.Print
         private SQLStatementData GetSQL(PrintSysParmsQuery _sysParmsQuery, DbConnection _conn)
         {
             // 主SQL
-            string sql = string.Format(m_sysParmsSQL, _sysParmsQuery.TenantId);
+            string sql = string.Format(m_sysParmsSQL, _sysParmsQuery?.TenantId);
 
             // where部分.
             SQLFilterData filterData = this.GetFilter(_sysParmsQuery, _conn);
