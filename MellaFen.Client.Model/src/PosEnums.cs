@@ -303,7 +303,7 @@ namespace MellaFen.Client.Model
         /// 计价秤嵌入条码不使用货号而使用自定义加工秤
         /// </summary>
         [DescriptionAttribute("不设置电子秤秤内码等于货号")]
-        Oth_BarcodeScalesPlu = 338,
+        Oth_BarcodeScalesPlu = 346,
         /// <summary>
         /// 会员次卡打印
         /// </summary>

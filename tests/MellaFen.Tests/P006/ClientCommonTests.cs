@@ -13,6 +13,8 @@ namespace MellaFen.Tests.P006
             Assert.Equal(default(PosBoolValue), ((string)null).ConvertToEnum<PosBoolValue>());
             Assert.Equal("N", EnumHelper.EnumCharStr(PosBoolValue.No));
             Assert.Equal("1", EnumHelper.EnumCharStr(PosMemberSavingWriteOffType.Coupon));
+            Assert.Equal("Oth_BalanceParaJoinStr", ((PosFunction)(int)PosFunction.Oth_BalanceParaJoinStr).ToString());
+            Assert.Equal("Oth_BarcodeScalesPlu", ((PosFunction)(int)PosFunction.Oth_BarcodeScalesPlu).ToString());
         }
 
         [Fact]
