@@ -46,8 +46,8 @@ namespace MellaFen.WebApi.Client.Common
         CommonServiceMatter = 0x80,
 
         /// <summary>
-        /// Three members share 0x0100, so a flag test on that bit cannot tell them apart, and
-        /// converting the value back to a name returns just one of them.
+        /// Prinovo and ExclusiveStore share 0x0100, so converting the value back to a name returns
+        /// just one of them.
         /// </summary>
         Prinovo = 0x0100,
 
@@ -59,6 +59,6 @@ namespace MellaFen.WebApi.Client.Common
         /// <summary>
         /// 蛋糕烘焙
         /// </summary>
-        CakeBakery = 0x0100
+        CakeBakery = 0x0200
     }
 }

@@ -4,8 +4,7 @@ namespace MellaFen.WebApi.Client.Common.Models
 {
     /// <summary>
     /// Receipt lookup row. MasterId is JsonIgnore, so it never comes from the server and must be
-    /// filled locally if needed. Memo is declared decimal, so a text memo in the JSON will fail to
-    /// deserialize.
+    /// filled locally if needed.
     /// </summary>
     public class BillQuery
     {
@@ -50,6 +49,6 @@ namespace MellaFen.WebApi.Client.Common.Models
         /// <summary>
         ///备注
         /// </summary>
-        public decimal Memo { get; set; }
+        public string Memo { get; set; }
     }
 }

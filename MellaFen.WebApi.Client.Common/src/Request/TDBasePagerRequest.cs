@@ -15,7 +15,7 @@ namespace MellaFen.WebApi.Client.Common.Request
 		}
 
 		/// <summary>
-		/// 当前页码（从0开始）
+		/// 当前页码（从1开始，0也是第一页）
 		/// </summary>
 		public int PageIndex { get; set; }
 

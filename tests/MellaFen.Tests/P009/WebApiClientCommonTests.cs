@@ -95,6 +95,18 @@ namespace MellaFen.Tests.P009
         }
 
         [Fact]
+        public void Replies_keep_a_text_memo_the_report_rows_and_the_retail_sheet_fields()
+        {
+            var bills = JsonConvert.DeserializeObject<WebApi.Client.Common.Response.BillLastSaleResponse>("{\"Bills\":[{\"BillNo\":\"B1\",\"Memo\":\"少冰\"}]}");
+            Assert.Equal("少冰", bills.Bills[0].Memo);
+            var report = JsonConvert.DeserializeObject<WebApi.Client.Common.Response.SaleFlowRptResponse>("{\"TotalCount\":1,\"ListWxRptSaleFlow\":[{\"BranchName\":\"A\"}]}");
+            Assert.Equal("A", report.ListWxRptSaleFlow[0].BranchName);
+            var sheets = JsonConvert.DeserializeObject<QueryROSheetResponse>("{\"Sheets\":[{\"TransNo\":\"RO\",\"VendorId\":7,\"Amount\":12.5}]}");
+            Assert.Equal(new object[] { "RO", 7L, 12.5m }, new object[] { sheets.Sheets[0].TransNo, sheets.Sheets[0].VendorId, sheets.Sheets[0].Amount });
+            Assert.False(WebApi.Client.Common.StarIndustryFeature.CakeBakery == WebApi.Client.Common.StarIndustryFeature.Prinovo);
+        }
+
+        [Fact]
         public void TitleDataResponse_sums_unpaged_lists_and_keeps_paged_totals()
         {
             var list = new List<AssistantData> { new AssistantData { Qty = 2, Amount = 1.5m }, new AssistantData(), new AssistantData { Qty = 3 } };

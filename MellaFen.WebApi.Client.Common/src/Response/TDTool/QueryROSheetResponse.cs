@@ -16,7 +16,7 @@ namespace MellaFen.WebApi.Client.Common.Response.TDTool{
         /// One page of retail sheets; TotalCount is the count across all pages, so it can be larger
         /// than this list.
         /// </summary>
-        public List<StockCheckDto> Sheets { get; set; }
+        public List<StockSheetDto> Sheets { get; set; }
 
     }
 }
