@@ -560,9 +560,9 @@ namespace MellaFen.AuthorizePay
                         operDate = operDate.Date;
                         // The limit runs to midnight three days back. On the 10th, anything traded
                         // before the 7th at 00:00 is refused, so the real window is between 72 and
-                        // 96 hours.
+                        // 96 hours. A trade time that can't be read is refused too.
                         var start = operDate.AddDays(-3);
-                        if (Convert.ToDateTime(queryResult.OutTradeTime) < start)
+                        if (!DateTime.TryParse(queryResult.OutTradeTime, out DateTime tradeTime) || tradeTime < start)
                         {
                             string text = "当前交易单号已经超过72小时，无法核销";
                             if (queryResult != null && !string.IsNullOrEmpty(queryResult.ErrorMessage))
@@ -613,7 +613,7 @@ namespace MellaFen.AuthorizePay
                         var operDate = DateTime.Today;
                         operDate = operDate.Date;
                         var start = operDate.AddDays(-3);
-                        if (Convert.ToDateTime(queryResult.OutTradeTime) < start)
+                        if (!DateTime.TryParse(queryResult.OutTradeTime, out DateTime tradeTime) || tradeTime < start)
                         {
                             string text = "当前交易单号已经超过72小时，无法核销";
                             if (queryResult != null && !string.IsNullOrEmpty(queryResult.ErrorMessage))
@@ -2290,6 +2290,12 @@ namespace MellaFen.AuthorizePay
                                         _subPaymentType = refoundResult.SubPaymentType;
                                         DialogResult = DialogResult.OK;
                                         Close();
+                                    }
+                                    // A query that reports the refund failed ends the wait, and the
+                                    // failure is shown below.
+                                    else if (queryResult != null && queryResult.PayResult == PayResult.FAILED)
+                                    {
+                                        break;
                                     }
                                     Thread.Sleep(1000);
                                 }

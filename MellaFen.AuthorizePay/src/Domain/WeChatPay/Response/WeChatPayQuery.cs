@@ -49,6 +49,11 @@ namespace MellaFen.AuthorizePay.Domain.WeChatPay.Response
             return new WeChatPayZyRequest()
             {
                 key = key,
+                appid = wxAppID,
+                mch_id = mchID,
+                sub_mch_id = subMchID,
+                out_trade_no = tradeNo ?? flowNo,
+                total_fee = orginAmount,
             }; 
         }
 
