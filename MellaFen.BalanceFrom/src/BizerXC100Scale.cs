@@ -14,7 +14,8 @@ namespace MellaFen.BalanceFrom
         /// </summary>
         public static bool IsInit
         {
-            // Reads the shared static instance. It is false until GetBalanceInfo has created it.
+            // Reads the shared static instance. It is false until GetBalanceInfo has created it,
+            // and again once the library is disposed.
             get
             {
                 if (scal != null)
@@ -91,14 +92,18 @@ namespace MellaFen.BalanceFrom
         /// <returns></returns>
         public override Status SetTare()
         {
+            // Like GetBalanceInfo, each call initialises the library and disposes it after.
+            Init();
             if (IsInit)
             {
                 // The library takes tare as an integer of the weight times 1000. For example,
                 // 0.250 becomes 250.
                 Tare = scal.GetCurrentWeight() * 1000;
                 scal.Tare = Convert.ToInt32(Tare);
+                Dispos();
                 return Status.Success;
             }
+            Dispos();
             return Status.Error;
         }
 
@@ -108,15 +113,17 @@ namespace MellaFen.BalanceFrom
         /// <returns></returns>
         public override Status ClearTare()
         {
+            Init();
             if (IsInit)
             {
                 Tare = 0;
                 scal.Tare = 0;
                 // Clearing tare also zeroes the scale, but SetZero acts only below 0.15. Its
-                // result is not checked here.
+                // result is not checked here. SetZero disposes the library.
                 SetZero();
                 return Status.Success;
             }
+            Dispos();
             return Status.Error;
         }
         /// <summary>
@@ -125,15 +132,18 @@ namespace MellaFen.BalanceFrom
         /// <returns></returns>
         public override Status SetZero()
         {
+            Init();
             if (IsInit)
             {
                 // Zeroing is refused with Error when the current weight is 0.15 or more.
                 if (scal.GetCurrentWeight() < 0.15M)
                 {
                     scal.ZeroScale();
+                    Dispos();
                     return Status.Success;
                 }
             }
+            Dispos();
             return Status.Error;
         }
     }

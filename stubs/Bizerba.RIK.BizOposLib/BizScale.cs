@@ -38,9 +38,10 @@ namespace Bizerba.RIK.BizOposLib
             Tare = 0;
         }
 
-        /// <summary>Releases nothing: the stand-in holds no device.</summary>
+        /// <summary>Holds no device; after it the scale is no longer initialised.</summary>
         public void Dispose()
         {
+            IsInit = false;
         }
 
         static decimal Gross()
