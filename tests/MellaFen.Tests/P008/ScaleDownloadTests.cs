@@ -17,11 +17,11 @@ namespace MellaFen.Tests.P008
     {
         private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
 
-        private static List<ItemPararm> Items()
+        private static List<ItemPararm> Items(string firstPlu = "1")
         {
             return new List<ItemPararm>
             {
-                new ItemPararm { Flow = "1", Partno = "01", ItemCode = "1001", ItemName = "苹果", BarType = "07", Weighing = "1", Usedate = "7", FreshNo = "01", SalePrice = 12.5m, ProductionDate = DateTime.Today },
+                new ItemPararm { Flow = firstPlu, Partno = "01", ItemCode = "1001", ItemName = "苹果", BarType = "07", Weighing = "1", Usedate = "7", FreshNo = "01", SalePrice = 12.5m, ProductionDate = DateTime.Today },
                 new ItemPararm { Flow = "2", Partno = "01", ItemCode = "2001", ItemName = "白菜", BarType = "07", Weighing = "0", Usedate = "3", FreshNo = "01", SalePrice = 3m, ProductionDate = DateTime.Today },
             };
         }
@@ -34,22 +34,27 @@ namespace MellaFen.Tests.P008
 
         public class Runner : MarshalByRefObject
         {
-            public string Download(string name, string[] ips)
+            public string Download(string name, string[] ips, string firstPlu)
             {
                 var scales = new List<Scales>();
                 foreach (var ip in ips) scales.Add(new Scales { Ip = ip });
                 string msg = null;
-                string box = ScaleDb.MessageOf(() => ScaleFatory.GetScale(name).Download(scales, Items(), new Parameter(), out msg));
+                string box = ScaleDb.MessageOf(() => ScaleFatory.GetScale(name).Download(scales, Items(firstPlu), new Parameter(), out msg));
                 return msg + box;
             }
         }
 
         private static string Download(string name, string brand, params string[] ips)
         {
+            return DownloadIn(Dir, "1", name, brand, ips);
+        }
+
+        private static string DownloadIn(string folder, string firstPlu, string name, string brand, params string[] ips)
+        {
             if (Directory.Exists(Dir + "/scales/" + brand)) Directory.Delete(Dir + "/scales/" + brand, true);
-            Environment.CurrentDirectory = Dir;
+            Environment.CurrentDirectory = folder;
             var runner = (Runner)Tool.CreateInstanceAndUnwrap(typeof(Runner).Assembly.FullName, typeof(Runner).FullName);
-            return runner.Download(name, ips);
+            return runner.Download(name, ips, firstPlu);
         }
 
         private static string Table(string brand, string ip)
@@ -75,7 +80,7 @@ namespace MellaFen.Tests.P008
             Assert.Equal("传输成功!" + Environment.NewLine, Download("顶尖LS2X系列", "aclas-ls2x", "127.0.0.1", "127.0.0.2"));
             foreach (var ip in new[] { "127.0.0.1", "127.0.0.2" })
                 Assert.Equal("1001\t1001\t苹果\t12.50\t10\n2001\t2001\t白菜\t3.00\t4\n", Table("aclas-ls2x", ip));
-            Assert.Equal("10.255.255.1 传输失败，错误码 -1" + Environment.NewLine, Download("顶尖LS2X系列", "aclas-ls2x", "10.255.255.1"));
+            Assert.Equal("10.255.255.1 传输失败，错误码 -1" + Environment.NewLine, Download("顶尖LS2X系列", "aclas-ls2x", "10.255.255.1", "127.0.0.1"));
         }
 
         [Fact]
@@ -85,6 +90,14 @@ namespace MellaFen.Tests.P008
             foreach (var ip in new[] { "127.0.0.1", "127.0.0.2" })
                 Assert.Equal("1\t1001\t苹果\t12.50\t10\n2\t2001\t白菜\t3.00\t4\n", Table("aclas-ls6x", ip));
             Assert.Equal("下传失败", Download("顶尖LS6X系列", "aclas-ls6x", "nohost"));
+        }
+
+        [Fact]
+        public void Aclas_LS6X_sends_its_file_from_any_folder_and_fails_on_a_plu_the_scale_refuses()
+        {
+            Assert.Equal("下传成功", DownloadIn(Path.GetTempPath(), "1", "顶尖LS6X系列", "aclas-ls6x", "127.0.0.1"));
+            Assert.Equal("1\t1001\t苹果\t12.50\t10\n2\t2001\t白菜\t3.00\t4\n", Table("aclas-ls6x", "127.0.0.1"));
+            Assert.Equal("下传失败", DownloadIn(Dir, "0", "顶尖LS6X系列", "aclas-ls6x", "127.0.0.1"));
         }
 
         [Fact]

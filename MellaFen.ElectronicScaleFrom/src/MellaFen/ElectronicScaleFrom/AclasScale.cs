@@ -122,9 +122,15 @@ namespace MellaFen.ElectronicScaleFrom
                             }
                             commandSuccessed = true;
                             if (ret == 0)
-                                msg = "传输成功!" + Environment.NewLine;
+                            {
+                                if (result)
+                                    msg = "传输成功!" + Environment.NewLine;
+                            }
                             else
+                            {
+                                result = false;
                                 msg = $"{msg}{szSvrIP}传输失败，返回的错误码 - {"ll_ret_" + ret}，当前有效期 - {len}";
+                            }
                         }
                         // The connection is closed once every item is sent.
                         Win32Uility.PBusDisConnectEx(szSvrIP);

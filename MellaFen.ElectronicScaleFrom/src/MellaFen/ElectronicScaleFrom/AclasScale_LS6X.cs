@@ -16,6 +16,7 @@ namespace MellaFen.ElectronicScaleFrom
         private const int ASSDK_ProtocolType_None = 0;
         private const int ASSDK_ProcType_Down = 0;
         private string _weighingUnit = string.Empty;
+        private static uint _taskCode;
 
         [DllImport("AclasSDK.dll")]
         public static extern bool AclasSDK_Initialize(Pointer Adjuct = null);
@@ -51,11 +52,12 @@ namespace MellaFen.ElectronicScaleFrom
         }
 
         /// <summary>
-        /// Static handler that ignores every code, so Download cannot tell whether a transfer
-        /// failed.
+        /// Keeps the last code the task reported, so Download can tell whether the transfer ended
+        /// in success.
         /// </summary>
         public static void OnProgressEvent(uint nErrorCode, uint Index, uint Total, IntPtr lpUserData)
         {
+            _taskCode = nErrorCode;
             switch (nErrorCode)
             {
                 case 0:
@@ -71,7 +73,7 @@ namespace MellaFen.ElectronicScaleFrom
 
         /// <summary>
         /// Writes plu.txt in UTF-16 and sends it to each scale whose device info can be read. The
-        /// first unreachable scale ends the call with false.
+        /// first unreachable scale, or a transfer that does not end in success, ends the call with false.
         /// </summary>
         public override bool Download(List<Scales> scales, List<ItemPararm> items, Parameter parameter, out string msg)
         {
@@ -83,7 +85,7 @@ namespace MellaFen.ElectronicScaleFrom
 
             File.WriteAllText(fileName, export, System.Text.Encoding.Unicode);
             TASSDKDeviceInfo pInfo = new TASSDKDeviceInfo();
-            // Held in a local so the delegate stays reachable until the wait returns.
+            // Kept alive until each wait returns, since the SDK calls it during the wait.
             TASSDKOnProgressEvent onProgress = new TASSDKOnProgressEvent(OnProgressEvent);
             // Convert.ToUInt32("0000") is 0. It is passed as the DataType argument.
             uint procType = Convert.ToUInt32("0000");
@@ -93,9 +95,13 @@ namespace MellaFen.ElectronicScaleFrom
                 var pcIp = MakeHostToDWord(s.Ip);
                 if (AclasSDK_GetDevicesInfo(pcIp, 0, 0, ref pInfo))
                 {
-                    // Passes the file name without a directory, so the SDK resolves it against its
-                    // own current directory and not Path.
-                    AclasSDK_WaitForTask(AclasSDK_ExecTaskA(pInfo.Addr, pInfo.Port, pInfo.ProtocolType, 0, procType, "plu.txt", onProgress, null));
+                    AclasSDK_WaitForTask(AclasSDK_ExecTaskA(pInfo.Addr, pInfo.Port, pInfo.ProtocolType, 0, procType, fileName, onProgress, null));
+                    GC.KeepAlive(onProgress);
+                    if (_taskCode != ASSDK_Err_Success)
+                    {
+                        msg = "下传失败";
+                        return false;
+                    }
 
                     msg = "下传成功";
                 }
