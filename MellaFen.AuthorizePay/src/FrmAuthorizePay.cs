@@ -1117,7 +1117,7 @@ namespace MellaFen.AuthorizePay
         private void ChangeAsWriteOffMode()
         {
             //判断是否允许核销
-            if (!_currentPay.WriteOffEnabled || _currentPay.SaleWay == PosSaleWay.Return)
+            if (!_currentPay.WriteOffEnabled || _currentPay.SaleWay == PosSaleWay.Return || !_currentPay.CurrentPaymentInfo.SupportWriteOff)
             {
                 // Leaving early keeps the form in pay mode, so HandleType still reports PAY.
                 return;
@@ -1179,8 +1179,8 @@ namespace MellaFen.AuthorizePay
         /// </summary>
         private void btnWriteOff_Click(object sender, EventArgs e)
         {
-            // All entry rules live in ChangeAsWriteOffMode, so a click while write-off is disabled
-            // or during a return does nothing.
+            // All entry rules live in ChangeAsWriteOffMode, so a click or F2 while write-off is
+            // disabled, during a return or for a payment without write-off (POLY) does nothing.
             ChangeAsWriteOffMode();
         }
         /// <summary>

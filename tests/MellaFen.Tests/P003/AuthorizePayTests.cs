@@ -120,6 +120,21 @@ namespace MellaFen.Tests.P003
             Assert.Equal(tradeNo, ((AlipayQueryRequest)request.ChangeAsQueryRequest(tradeNo, null)).trade_no);
         }
 
+        [Theory]
+        [InlineData(SupportedPayment.WeChatPay, AuthorizePayResultHandleType.WRITEOFF)]
+        [InlineData(SupportedPayment.POLY, AuthorizePayResultHandleType.PAY)]
+        public void F2_enters_write_off_only_for_a_payment_that_offers_it(SupportedPayment payment, AuthorizePayResultHandleType expected)
+        {
+            CurrentPayViewModel pay = ProviderTests.Pay(payment, 12.5m, null);
+            pay.WriteOffEnabled = true;
+            using (var form = new FrmAuthorizePay(pay))
+            {
+                form.Show();
+                typeof(FrmAuthorizePay).GetMethod("FrmAuthorizePay_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, new KeyEventArgs(Keys.F2) });
+                Assert.Equal(expected, form.HandleType);
+            }
+        }
+
         [Fact]
         public void History_file_written_after_a_payment_is_read_back_for_write_off()
         {
