@@ -81,6 +81,11 @@ namespace MellaFen.Tests.P008
             foreach (var ip in new[] { "127.0.0.1", "127.0.0.2" })
                 Assert.Equal("1001\t1001\t苹果\t12.50\t10\n2001\t2001\t白菜\t3.00\t4\n", Table("aclas-ls2x", ip));
             Assert.Equal("10.255.255.1 传输失败，错误码 -1" + Environment.NewLine, Download("顶尖LS2X系列", "aclas-ls2x", "10.255.255.1", "127.0.0.1"));
+            // A name longer than its 36-byte field is cut to the field, and the fields after it stay in place.
+            List<ItemPararm> items = Items();
+            items[1].ItemName = "新疆阿克苏冰糖心红富士苹果特级大果二十斤装";
+            string[] lines = ScaleFatory.GetScale("顶尖LS2X系列").ExportFormat(items).Split('\n');
+            Assert.Equal(System.Text.Encoding.Default.GetByteCount(lines[0]), System.Text.Encoding.Default.GetByteCount(lines[1]));
         }
 
         [Fact]

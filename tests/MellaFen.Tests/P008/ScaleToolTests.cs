@@ -88,6 +88,7 @@ namespace MellaFen.Tests.P008
                 for (int i = 0; i < 3; i++)
                     ScaleDb.Call(frm, "BtnAdd_Click", null, null);
                 table.Rows[1]["ip"] = "127.0.0.2";
+                table.Rows[1]["name"] = "秤\"A\\1";
                 var grid = ScaleDb.Get<DataGridView>(frm, "dgv1");
                 grid.CurrentCell = grid.Rows[0].Cells[0];
                 ScaleDb.Call(frm, "BtnDel_Click", null, null);
@@ -97,7 +98,7 @@ namespace MellaFen.Tests.P008
             {
                 frm.Show();
                 var table = (DataTable)ScaleDb.Get<DataGridView>(frm, "dgv1").DataSource;
-                Assert.Equal(new[] { "2:127.0.0.2", "3:" }, table.Rows.Cast<DataRow>().Select(r => r["id"] + ":" + r["ip"]));
+                Assert.Equal(new[] { "2:127.0.0.2:秤\"A\\1", "3::" }, table.Rows.Cast<DataRow>().Select(r => r["id"] + ":" + r["ip"] + ":" + r["name"]));
                 Assert.Equal("7: 500g", ScaleDb.Get<ComboBox>(frm, "cbbWeighingUnit").Text);
             }
         }

@@ -213,9 +213,9 @@ namespace MellaFen.ElectronicScaleFrom
         }
 
         /// <summary>
-        /// Left-pads with nums spaces, then keeps the rightmost characters so the byte count equals
-        /// cutNum. ss subtracts one character per extra byte, so double-byte text takes half as
-        /// many characters.
+        /// Left-pads with nums spaces, then keeps the rightmost characters that fit in cutNum bytes,
+        /// so double-byte text takes half as many characters. A double-byte character that would
+        /// cross the width is left out and a space pads the field to cutNum bytes.
         /// </summary>
         private string SpaceN(int nums, int cutNum, string souceStr)
         {
@@ -226,9 +226,11 @@ namespace MellaFen.ElectronicScaleFrom
             }
             strTmp = strTmp + souceStr;
             int aa = System.Text.Encoding.Default.GetByteCount(strTmp);
-            int ss = System.Text.Encoding.Default.GetByteCount(strTmp) - strTmp.Length;
-            strTmp = strTmp.Substring(strTmp.Length - cutNum + ss, cutNum - ss);
-            return strTmp;
+            int ss = strTmp.Length;
+            while (ss > 0 && System.Text.Encoding.Default.GetByteCount(strTmp.Substring(ss - 1)) <= cutNum)
+                ss--;
+            strTmp = strTmp.Substring(ss);
+            return SpaceN(cutNum - System.Text.Encoding.Default.GetByteCount(strTmp)) + strTmp;
         }
 
         private string SpaceN(int nums)

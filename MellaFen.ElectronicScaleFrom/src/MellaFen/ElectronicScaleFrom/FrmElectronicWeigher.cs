@@ -189,15 +189,15 @@ namespace MellaFen.ElectronicScaleFrom
 
 		        var newrow = (row.DataBoundItem as System.Data.DataRowView).Row;
                 sb.Append("\"id\":");
-                sb.Append("\"" + newrow["id"] + "\",");
+                sb.Append(JsonConvert.ToString(Convert.ToString(newrow["id"])) + ",");
                 sb.Append("\"name\":");
-                sb.Append("\"" + newrow["name"] + "\",");
+                sb.Append(JsonConvert.ToString(Convert.ToString(newrow["name"])) + ",");
                 sb.Append("\"ip\":");
-                sb.Append("\"" + newrow["ip"] + "\",");
+                sb.Append(JsonConvert.ToString(Convert.ToString(newrow["ip"])) + ",");
                 sb.Append("\"port\":");
-                sb.Append("\"" + newrow["port"] + "\",");
+                sb.Append(JsonConvert.ToString(Convert.ToString(newrow["port"])) + ",");
                 sb.Append("\"describe\":");
-                sb.Append("\"" + newrow["describe"] + "\"");
+                sb.Append(JsonConvert.ToString(Convert.ToString(newrow["describe"])));
 		        sb.Append("}");
                 sb.Append(",");
 		    }

@@ -165,8 +165,8 @@ namespace MellaFen.ElectronicScaleFrom
             string export = ExportFormat(items);
             File.WriteAllText(fileName, export, Encoding.GetEncoding("gb2312"));
             TASSDKDeviceInfo pInfo = new TASSDKDeviceInfo();
-            // The delegate is kept in a local so it stays reachable while the native task calls
-            // back during SDK_WaitForTask.
+            // The native task calls back through this delegate during SDK_WaitForTask, so
+            // GC.KeepAlive holds it until each wait has returned.
             TASSDKOnProgressEvent onProgress = new TASSDKOnProgressEvent(OnProgressEvent_WaitFor);
             msg = "";
             foreach (Scales s in scales)
@@ -178,6 +178,7 @@ namespace MellaFen.ElectronicScaleFrom
                     // taken as this result.
                     DownLoadState = 0;
                     SDK_WaitForTask(SDK_ExecTaskA(pInfo.Addr, 0, 0x12, fileName, onProgress, null));
+                    GC.KeepAlive(onProgress);
                     if (DownLoadState == 0)
                     {
                         msg = "下传成功";
